@@ -125,6 +125,7 @@ sealed class _SmallBasicProgram {
 	
 	static Primitive stoppen;
 	
+	static void Main() { _Main(); }
 	static void _Main() {
 		Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
 		Microsoft.SmallBasic.Library.GraphicsWindow.Show();

@@ -58,6 +58,7 @@ internal sealed class _SmallBasicProgram
     private static Primitive blw;
     private static Primitive gerb;
     private static Primitive blw03;
+    static void Main() { _Main(); }
     internal static void _Main()
     {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();

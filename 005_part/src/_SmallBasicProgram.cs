@@ -43,6 +43,7 @@ internal sealed class _SmallBasicProgram
 	private static Primitive a;
 	private static Primitive owopen;
 	private static Primitive owdicht;
+	static void Main() { _Main(); }
 	/// <summary>
 	/// Reads the scale, the east-west mode and the deal number from files, then draws the hands,
 	/// vulnerability, lengths and points, and adds the buttons.

@@ -78,6 +78,7 @@ internal sealed class _SmallBasicProgram
     private static Microsoft.SmallBasic.Library.Primitive nederl;
     private static Microsoft.SmallBasic.Library.Primitive eng1;
 
+    static void Main() { _Main(); }
     internal static void _Main()
     {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();

@@ -12,6 +12,7 @@ namespace Microsoft.SmallBasic
         private static Microsoft.SmallBasic.Library.Primitive bridge;
         private static Microsoft.SmallBasic.Library.Primitive sparringpartner;
         private static Microsoft.SmallBasic.Library.Primitive versie3;
+        static void Main() { _Main(); }
         internal static void _Main()
         {
             Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();

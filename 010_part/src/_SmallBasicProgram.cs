@@ -2,6 +2,7 @@ internal sealed class _SmallBasicProgram {
     private static Microsoft.SmallBasic.Library.Primitive zoom;
     private static Microsoft.SmallBasic.Library.Primitive terug;
     private static Microsoft.SmallBasic.Library.Primitive geklikteKnop;
+    static void Main() { _Main(); }
     internal static void _Main() {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
         // The window fills the whole desktop at its top-left corner so the page covers the screen.

@@ -5,6 +5,7 @@ internal sealed class _SmallBasicProgram
 {
   private static Primitive i;
   
+  static void Main() { _Main(); }
   internal static void _Main()
   {
     SmallBasicApplication.BeginProgram();

@@ -18,6 +18,7 @@ internal sealed class _SmallBasicProgram
     
         
     
+    static void Main() { _Main(); }
     internal static void _Main()
     {
         SmallBasicApplication.BeginProgram();

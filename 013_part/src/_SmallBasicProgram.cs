@@ -6,6 +6,7 @@
 internal sealed class _SmallBasicProgram {
     private static Microsoft.SmallBasic.Library.Primitive dw;
     private static Microsoft.SmallBasic.Library.Primitive dh;
+    static void Main() { _Main(); }
     internal static void _Main() {
         Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
         // Desktop size is read once and reused below, so the window covers the screen it starts

@@ -46,6 +46,7 @@ internal sealed class _SmallBasicProgram
   private static Microsoft.SmallBasic.Library.Primitive nietwissen;
   private static Microsoft.SmallBasic.Library.Primitive c;
   
+  static void Main() { _Main(); }
   internal static void _Main()
   {
     // Clears the own-design flag file on every start so that a design session does not carry over

@@ -10,6 +10,7 @@ internal sealed class _SmallBasicProgram
     private static Primitive buttonquit;
     private static Primitive lastButton;
 
+    static void Main() { _Main(); }
     /// <summary>
     /// Chooses the tablet or desktop layout once, by whether the marker file exists.
     /// </summary>
