@@ -87,9 +87,9 @@ internal sealed partial class _SmallBasicProgram
       i = 1;
       while (Primitive.ConvertToBoolean(i <= 13))
       {
-        // Backs are drawn straight onto the window, not as shapes, at x = 0 to 300 times zoom,
-        // slightly left of the hidden cards.
-        GraphicsWindow.DrawResizedImage(krt[53], zoom * -25 + zoom * 25 * i, zoom * 260, zoom * br, zoom * ho);
+        // Backs are drawn straight onto the window, not as shapes, at x = 20 to 320 times zoom,
+        // on the spots of the hidden cards.
+        GraphicsWindow.DrawResizedImage(krt[53], zoom * -5 + zoom * 25 * i, zoom * 260, zoom * br, zoom * ho);
         i = i + 1;
       }
     }

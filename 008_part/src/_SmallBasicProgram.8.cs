@@ -390,9 +390,9 @@ internal sealed partial class _SmallBasicProgram
      inf = (Primitive)"gedoken 32";
      return;
     }
-    // Both comparisons are on the same pair, so this condition can never hold and pakken is left
-    // as it is.
-    if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Primitive.GetArrayValue(pakken, speler) == (Primitive)1, (Primitive.GetArrayValue(value, Primitive.GetArrayValue(Primitive.GetArrayValue(Primitive.GetArrayValue(kaart, speler), kleur), (Primitive)1)) < Primitive.GetArrayValue(waarde, rechts))), (Primitive.GetArrayValue(value, Primitive.GetArrayValue(Primitive.GetArrayValue(Primitive.GetArrayValue(kaart, speler), kleur), (Primitive)1)) > Primitive.GetArrayValue(waarde, rechts))))) {
+    // The request to take the trick (pakken, set by the seat that led) is dropped when this seat's
+    // top card cannot beat rechts's card anyway.
+    if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.GetArrayValue(pakken, speler) == (Primitive)1, (Primitive.GetArrayValue(value, Primitive.GetArrayValue(Primitive.GetArrayValue(Primitive.GetArrayValue(kaart, speler), kleur), (Primitive)1)) < Primitive.GetArrayValue(waarde, rechts))))) {
      pakken = Primitive.SetArrayValue((Primitive)0, pakken, speler);
     }
     if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(pakken, speler) == (Primitive)1)) {

@@ -442,9 +442,9 @@ sealed partial class _SmallBasicProgram
 					{
 						kleur = i;
 						rang = lengte[speler][kleur];
-						// The subtraction compares the top card with itself, so the result is
-						// always 0 and this test never sets rang to 1.
-						if (((bool)((value[kaart[speler][kleur][1]] - value[kaart[speler][kleur][1]] == 1))))
+						// With the top two cards in sequence the top card is led instead of the
+						// lowest, as kieskaart does for the same rule.
+						if (((bool)((value[kaart[speler][kleur][1]] - value[kaart[speler][kleur][2]] == 1))))
 						{
 							rang = 1;
 						}
