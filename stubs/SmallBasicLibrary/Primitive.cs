@@ -41,10 +41,9 @@ namespace Microsoft.SmallBasic.Library
         {
             d = 0m;
             if (string.IsNullOrEmpty(s)) return false;
-            s = s.Trim();
-            if (s.Length == 0) return false;
-            if (decimal.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return true;
-            if (double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double dd)
+            const NumberStyles style = NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint | NumberStyles.AllowExponent;
+            if (decimal.TryParse(s, style, CultureInfo.InvariantCulture, out d)) return true;
+            if (double.TryParse(s, style, CultureInfo.InvariantCulture, out double dd)
                 && !double.IsNaN(dd) && !double.IsInfinity(dd)) { d = SafeDecimal(dd); return true; }
             return false;
         }
