@@ -27,7 +27,7 @@ namespace Microsoft.SmallBasic.Library
             return (decimal)d;
         }
 
-        private static string FromNumber(decimal n) => n.ToString("G29", CultureInfo.InvariantCulture);
+        private static string FromNumber(decimal n) => (n / 1.0000000000000000000000000000m).ToString(CultureInfo.InvariantCulture);
 
         private string Text => _text ?? (_array != null ? _array.Serialized : "");
 
@@ -164,7 +164,7 @@ namespace Microsoft.SmallBasic.Library
 
         public static string Key(string index)
         {
-            if (Primitive.TryNumber(index, out decimal d)) return d.ToString("G29", CultureInfo.InvariantCulture);
+            if (Primitive.TryNumber(index, out decimal d)) return new Primitive(d).ToString();
             return index ?? "";
         }
 
