@@ -1,32 +1,5 @@
-using System.Windows.Forms;
 using Microsoft.SmallBasic.Library;
-internal sealed class _SmallBasicProgram {
-  private static Primitive zoom;
-
-  private static Primitive lengte;
-
-  private static Primitive openkaarten;
-
-  private static Primitive dummy;
-
-  private static Primitive i;
-
-  private static Primitive j;
-
-  private static Primitive krt;
-
-  private static Primitive getal;
-
-  private static Primitive kaart;
-
-  private static Primitive br;
-
-  private static Primitive ho;
-
-  private static Primitive d;
-
-  private static Primitive value;
-
+internal sealed partial class _SmallBasicProgram {
   /// <summary>
   /// Lays out the hand held in getal[14..26], grouped by suit in the order 4, 3, 2, 1, with
   /// lengte[2][s] giving how many cards of suit s that hand holds.

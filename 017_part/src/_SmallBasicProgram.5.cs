@@ -2,18 +2,6 @@ using Microsoft.SmallBasic.Library;
 
 internal sealed partial class _SmallBasicProgram
 {
-  private static Primitive zoom;
-  private static Primitive lengte;
-  private static Primitive i;
-  private static Primitive j;
-  private static Primitive krt;
-  private static Primitive getal;
-  private static Primitive kaart;
-  private static Primitive br;
-  private static Primitive ho;
-  private static Primitive d;
-  private static Primitive value;
-
   /// <summary>
   /// Slots 27..39 of getal hold this hand grouped by suit in the order 4, 3, 2, 1, with
   /// lengte[3][s] cards of suit s. Cards are drawn left to right in the order 4, 3, 1, 2.

@@ -2,7 +2,7 @@
 /// Holds the program's globals as static Primitive fields, so every routine reads and writes the
 /// same shared state.
 /// </summary>
-internal sealed class _SmallBasicProgram
+internal sealed partial class _SmallBasicProgram
 {
 	static Microsoft.SmallBasic.Library.Primitive zoom;
 	
