@@ -33,8 +33,9 @@ namespace Microsoft.SmallBasic.Library
             {
                 if (Host.HasWindow)
                 {
-                    Item hit;
-                    lock (Host.Gate) hit = Host.Items.LastOrDefault(i => i.Control != null && match(i));
+                    Item[] items;
+                    lock (Host.Gate) items = Host.Items.Where(i => i.Control != null).ToArray();
+                    var hit = items.LastOrDefault(match);
                     if (hit != null && Host.UI(() => hit.Control.Visible)) return hit;
                 }
                 Thread.Sleep(100);
