@@ -143,7 +143,7 @@ internal sealed partial class _SmallBasicProgram {
                   bod = (Microsoft.SmallBasic.Library.Primitive)"";
                   biedhoogte = (Microsoft.SmallBasic.Library.Primitive)9d;
                   bieding = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)9d , bieding , speler );
-                  gl = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)6d, Microsoft.SmallBasic.Library.Primitive.GetArrayValue(gl, speler) , (Microsoft.SmallBasic.Library.Primitive)9d) , gl , speler );
+                  gl = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)6d, Microsoft.SmallBasic.Library.Primitive.GetArrayValue(gl, speler) , (Microsoft.SmallBasic.Library.Primitive)4d) , gl , speler );
                   gebodenpunten = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)10d , gebodenpunten , speler );
                   inf = (Microsoft.SmallBasic.Library.Primitive)"2113";
                   return;

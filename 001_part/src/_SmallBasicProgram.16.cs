@@ -372,11 +372,11 @@ internal sealed partial class _SmallBasicProgram
 			LitDev.LDProcess.Start("c:\\sparringpartner\\start.exe", "");
 			Microsoft.SmallBasic.Library.Program.End();
 		}
-		// This branch writes the deal number to the same file as the computer branch, unlike the
-		// branch for deals below 16.
+		// Like the branch for deals below 16, this branch writes the deal number to the player's
+		// own deal-number file under the speler folder.
 		if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(spelnummer == 16, biedhoogte == 0), pas == 4), naam != "computer")))
 		{
-			Microsoft.SmallBasic.Library.File.WriteLine("c:\\sparringpartner\\spelnummer.txt", 1, spelnummer);
+			Microsoft.SmallBasic.Library.File.WriteLine("c:\\sparringpartner\\speler\\spelnummer.txt", 1, spelnummer);
 			Microsoft.SmallBasic.Library.File.WriteLine("c:\\sparringpartner\\scoresspeler.txt", spelnummer, 0);
 			LitDev.LDProcess.Start("c:\\sparringpartner\\start.exe", "");
 			Microsoft.SmallBasic.Library.Program.End();

@@ -355,7 +355,7 @@ internal sealed partial class _SmallBasicProgram
                         opening = Primitive.SetArrayValue((Primitive)"1inkleur", opening, speler);
                         inf = (Primitive)"122";
                     }
-                    else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Primitive.op_And(Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), (Primitive)3) == Primitive.GetArrayValue(Primitive.GetArrayValue(langste, speler), (Primitive)4), (Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), (Primitive)4) < (Primitive)8)), Primitive.op_Or((Primitive.GetArrayValue(punten, speler) > (Primitive)12), Primitive.op_And((Primitive.GetArrayValue(punten, speler) > (Primitive)11), (Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), (Primitive)3) > (Primitive)4)))), (Primitive.GetArrayValue(punten, speler) < (Primitive)20))))
+                    else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Primitive.op_And(Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), (Primitive)3) == Primitive.GetArrayValue(Primitive.GetArrayValue(langste, speler), (Primitive)4), (Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), (Primitive)3) < (Primitive)8)), Primitive.op_Or((Primitive.GetArrayValue(punten, speler) > (Primitive)12), Primitive.op_And((Primitive.GetArrayValue(punten, speler) > (Primitive)11), (Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), (Primitive)3) > (Primitive)4)))), (Primitive.GetArrayValue(punten, speler) < (Primitive)20))))
                     {
                         bod = (Primitive)"1♥";
                         biedhoogte = (Primitive)3;

@@ -507,9 +507,9 @@ internal sealed partial class _SmallBasicProgram {
                 return;
             } else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And((biedhoogte < (Microsoft.SmallBasic.Library.Primitive)13d), transfer == (Microsoft.SmallBasic.Library.Primitive)1d), Microsoft.SmallBasic.Library.Primitive.op_Or(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(bieding, partner) == (Microsoft.SmallBasic.Library.Primitive)7d, Microsoft.SmallBasic.Library.Primitive.op_And((Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(gl, partner), (Microsoft.SmallBasic.Library.Primitive)3d) < (Microsoft.SmallBasic.Library.Primitive)4d), (Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(gl, partner), (Microsoft.SmallBasic.Library.Primitive)4d) < (Microsoft.SmallBasic.Library.Primitive)4d)))), (Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(lengte, speler), (Microsoft.SmallBasic.Library.Primitive)4d) > (Microsoft.SmallBasic.Library.Primitive)4d)))) {
                 // in antwoord op 2SA: 3hrt met zijdige hand
-                bod = (Microsoft.SmallBasic.Library.Primitive)"2♥";
-                biedhoogte = (Microsoft.SmallBasic.Library.Primitive)8d;
-                bieding = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)8d, bieding, speler);
+                bod = (Microsoft.SmallBasic.Library.Primitive)"3♥";
+                biedhoogte = (Microsoft.SmallBasic.Library.Primitive)13d;
+                bieding = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)13d, bieding, speler);
                 gl = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)5d, Microsoft.SmallBasic.Library.Primitive.GetArrayValue(gl, speler), (Microsoft.SmallBasic.Library.Primitive)4d), gl, speler);
                 conventie = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)"transfer", conventie, speler);
                 conv = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Microsoft.SmallBasic.Library.Primitive)"transfer", conv, speler);

@@ -230,7 +230,7 @@ internal sealed partial class _SmallBasicProgram
 								inf = "524";
 								return;
 							}
-							else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Primitive.op_And(Math.Remainder(Primitive.GetArrayValue(bieding, speler), 5d) == 2d, biedhoogte < 12d), Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), 2d) > 4d), Primitive.op_Or(Primitive.GetArrayValue(Primitive.GetArrayValue(kracht, speler), 3d) > 4d, Primitive.GetArrayValue(gebodenpunten, partner) > 0d)))) {
+							else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Primitive.op_And(Math.Remainder(Primitive.GetArrayValue(bieding, speler), 5d) == 2d, biedhoogte < 12d), Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), 2d) > 4d), Primitive.op_Or(Primitive.GetArrayValue(Primitive.GetArrayValue(kracht, speler), 2d) > 4d, Primitive.GetArrayValue(gebodenpunten, partner) > 0d)))) {
 								bod = "3♦";
 								biedhoogte = 12d;
 								bieding = Primitive.SetArrayValue(12d, bieding, speler);

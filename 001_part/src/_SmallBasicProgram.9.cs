@@ -22,7 +22,7 @@ internal sealed partial class _SmallBasicProgram
 		// Partner asked for first-round controls. Suits are tried cheapest first, skipping the fit
 		// suit. A suit qualifies if its card string starts with an ace or the hand is void in it.
 		// Each bid must stay above the current biedhoogte.
-		if (Primitive.ConvertToBoolean(conv[partner] == "1econtrole"))
+		if (Primitive.ConvertToBoolean(conventie[partner] == "1econtrole"))
 		{
 			if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And((biedhoogte < 16d), fit[speler] != 1d), Primitive.op_Or((Text.StartsWith(kaartstring[speler][1d], "A") == "True"), (lengte[speler][1d] == 0d)))))
 			{
@@ -33,7 +33,7 @@ internal sealed partial class _SmallBasicProgram
 				conventie[speler] = "1econtrole";
 				// Clearing the request stops the same question from being answered again on a
 				// later turn.
-				conv[partner] = "";
+				conventie[partner] = "";
 				return;
 			}
 			else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And((biedhoogte < 17d), fit[speler] != 2d), Primitive.op_Or((Text.StartsWith(kaartstring[speler][2d], "A") == "True"), (lengte[speler][2d] == 0d)))))
@@ -43,7 +43,7 @@ internal sealed partial class _SmallBasicProgram
 				bieding[speler] = 17d;
 				inf = "1103";
 				conventie[speler] = "1econtrole";
-				conv[partner] = "";
+				conventie[partner] = "";
 				return;
 			}
 			else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And((biedhoogte < 18d), fit[speler] != 3d), Primitive.op_Or((Text.StartsWith(kaartstring[speler][3d], "A") == "True"), (lengte[speler][3d] == 0d)))))
@@ -53,7 +53,7 @@ internal sealed partial class _SmallBasicProgram
 				bieding[speler] = 18d;
 				inf = "1104";
 				conventie[speler] = "1econtrole";
-				conv[partner] = "";
+				conventie[partner] = "";
 				return;
 			}
 			else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And((biedhoogte < 19d), fit[speler] != 4d), Primitive.op_Or((Text.StartsWith(kaartstring[speler][4d], "A") == "True"), (lengte[speler][4d] == 0d)))))
@@ -63,7 +63,7 @@ internal sealed partial class _SmallBasicProgram
 				bieding[speler] = 19d;
 				inf = "1105";
 				conventie[speler] = "1econtrole";
-				conv[partner] = "";
+				conventie[partner] = "";
 				return;
 			}
 			else if (Primitive.ConvertToBoolean(Primitive.op_And(fit[speler] == 1d, (biedhoogte < 21d))))
@@ -73,7 +73,7 @@ internal sealed partial class _SmallBasicProgram
 				bieding[speler] = 21d;
 				inf = "1106";
 				conventie[speler] = "afzwaaien";
-				conv[partner] = "";
+				conventie[partner] = "";
 				return;
 			}
 			else if (Primitive.ConvertToBoolean(Primitive.op_And(fit[speler] == 2d, (biedhoogte < 17d))))
@@ -83,7 +83,7 @@ internal sealed partial class _SmallBasicProgram
 				bieding[speler] = 17d;
 				inf = "1107";
 				conventie[speler] = "afzwaaien";
-				conv[partner] = "";
+				conventie[partner] = "";
 				return;
 			}
 			else if (Primitive.ConvertToBoolean(Primitive.op_And(fit[speler] == 3d, (biedhoogte < 18d))))
@@ -93,7 +93,7 @@ internal sealed partial class _SmallBasicProgram
 				bieding[speler] = 18d;
 				inf = "1108";
 				conventie[speler] = "afzwaaien";
-				conv[partner] = "";
+				conventie[partner] = "";
 				return;
 			}
 			else if (Primitive.ConvertToBoolean(Primitive.op_And(fit[speler] == 4d, (biedhoogte < 19d))))
@@ -103,7 +103,7 @@ internal sealed partial class _SmallBasicProgram
 				bieding[speler] = 19d;
 				inf = "1109";
 				conventie[speler] = "afzwaaien";
-				conv[partner] = "";
+				conventie[partner] = "";
 				return;
 			}
 		}
@@ -1092,7 +1092,7 @@ internal sealed partial class _SmallBasicProgram
 							bieding[speler] = 18d;
 							inf = "1228";
 						}
-						else if (Primitive.ConvertToBoolean(Primitive.op_And((biedhoogte < 19d), (lengte[speler][4d] + gl[partner] > 6d))))
+						else if (Primitive.ConvertToBoolean(Primitive.op_And((biedhoogte < 19d), (lengte[speler][4d] + gl[partner][4d] > 6d))))
 						{
 							bod = "4♠";
 							biedhoogte = 19d;

@@ -1,0 +1,132 @@
+// bieden.exe (001): an auction run from the first call to the hand-off, and the bidding box refusing calls.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Primitive = Microsoft.SmallBasic.Library.Primitive;
+using Xunit;
+
+[Collection("bieden.exe statics")]
+public class BiedenAuctionTests
+{
+    private const string Folder = "001_part";
+    private const string Asm = "bieden";
+
+    // Cards: 1-13 clubs, 14-26 diamonds, 27-39 hearts, 40-52 spades, each from 2 up to the ace.
+    private static int[] Hand(string spades, string hearts, string diamonds, string clubs)
+    {
+        const string ranks = "23456789TJQKA";
+        var suits = new[] { clubs, diamonds, hearts, spades };
+        return suits.SelectMany((cards, s) => cards.Select(ch => s * 13 + ranks.IndexOf(ch) + 1)).OrderBy(c => c).ToArray();
+    }
+
+    private static int Hcp(int card) => Math.Max(0, (card - 1) % 13 - 8);
+
+    /// <summary>Deal 1 of a series, the files _Main reads for it, and the settings of "Computer speelt hele serie".</summary>
+    private static void WriteDeal(string data, int[][] hands)
+    {
+        foreach (var sub in new[] { "spelgegevens", "computer", "speler" }) Directory.CreateDirectory(Path.Combine(data, sub));
+        void Write(string name, params object[] lines) => File.WriteAllText(Path.Combine(data, name), string.Join("\n", lines) + "\n");
+        // 14-17 open cards, points, interpretation, bidding for the computer; 20 the computer's speed 1 (10 ms a call).
+        Write("instellingen.txt", 0, 0, 1, 1, 1, 0, 0, 1, 0, 0, 0, 1, 5, 1, 1, 1, 1, 0, 0, 1, 1, 0);
+        Write("syskaart.txt", "Jan", "Piet", "Klaas", "Kees", 0, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 1, 0, 1, 0);
+        Write("serienummer.txt", 3);
+        Write("wiespeelt.txt", "computer");
+        Write("opnieuw.txt", "nee");
+        Write("spelnummer.txt", 0);
+        Write("speltype.txt", "1SA");
+        Write("spelgegevens/spel1.txt", hands.SelectMany(h => h).Cast<object>().ToArray());
+        Write("spelgegevens/azenspel1.txt", hands.Select(h => (object)h.Count(c => c % 13 == 0)).ToArray());
+        var names = new[] { "klaver", "ruiten", "harten", "schoppen" };
+        for (int s = 0; s < 4; s++)
+            Write("spelgegevens/" + names[s] + "punten1.txt", hands.Select(h => (object)h.Where(c => (c - 1) / 13 == s).Sum(Hcp)).ToArray());
+    }
+
+    [Fact]
+    public void ComputerBidsOneNoTrumpThreeNoTrumpAndHandsTheContractToSans()
+    {
+        string drives = Harness.NewDrives();
+        string data = Harness.DataDir(drives);
+        var north = Hand("AK2", "KQ3", "Q432", "J32");       // 15 points, 3-3-4-3: 1SA
+        var east = Hand("T987", "J98", "AJ9", "K87");
+        var south = Hand("QJ3", "A54", "K65", "Q654");       // 12 points, no four-card major: 3SA
+        var west = Enumerable.Range(1, 52).Except(north).Except(east).Except(south).ToArray();
+        WriteDeal(data, new[] { north, east, south, west });
+
+        var r = Harness.Run(Folder, Asm, drives, null, 60000);
+        // Mono's Windows Forms now and then fails a repaint (GDI+ InvalidParameter) and the window ends the program
+        // before the auction is over; such a run says nothing about the bidding, so it is run once more.
+        if (!File.Exists(Path.Combine(data, "spelgegevens.txt")) && r.Output.Contains("GDI+"))
+            r = Harness.Run(Folder, Asm, drives, null, 60000);
+        Assert.False(r.TimedOut, r.Output);
+
+        var contract = File.ReadAllLines(Path.Combine(data, "spelgegevens.txt"));
+        Assert.Equal(44, contract.Length);
+        Assert.Equal(new[] { "1", "1", "3SA", "15", "Niemand", "0", "0" }, contract.Take(7));   // deal, North declares 3SA
+        Assert.Equal(new[] { "2", "2", "2", "2" }, contract.Skip(7).Take(4));                      // North's 1SA: 2+ in each suit
+        Assert.Equal(new[] { "3", "4", "3", "3" }, contract.Skip(23).Take(4));                     // North's lengths ♣ ♦ ♥ ♠
+        Assert.Equal("computer", contract[43]);
+        // Dealer North: West has a dash in row 1, then N 1SA, E Pas, S 3SA, W Pas, N Pas, E Pas.
+        Assert.Equal(new[] { "2", "1SA", "Pas" }, File.ReadAllLines(Path.Combine(data, "biedingnoord.txt")));
+        Assert.Equal(new[] { "Pas", "Pas" }, File.ReadAllLines(Path.Combine(data, "biedingoost.txt")));
+        Assert.Equal(new[] { "3SA", "" }, File.ReadAllLines(Path.Combine(data, "biedingzuid.txt")));
+        Assert.Equal(new[] { "-", "Pas" }, File.ReadAllLines(Path.Combine(data, "biedingwest.txt")));
+        Assert.Equal("2", File.ReadAllLines(Path.Combine(data, "computer", "bieding.txt"))[0]);
+        Assert.Equal(new[] { "-", "Pas" }, File.ReadAllLines(Path.Combine(data, "computer", "westspel1.txt")));
+        Assert.Equal("1", File.ReadAllText(Path.Combine(data, "spelnummer.txt")).Trim());
+    }
+
+    private static readonly Lazy<Type> Program = new Lazy<Type>(() => Harness.Program(Folder, Asm));
+    private static Type Bieden => Program.Value;
+
+    private static Primitive Get(string field) =>
+        (Primitive)Bieden.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+    private static void Set(string field, Primitive value) =>
+        Bieden.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+
+    private static void Call(string routine) =>
+        Bieden.GetMethod(routine, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+
+    /// <summary>Clicks a button of the bidding box as the person's loop hands it on.</summary>
+    private static void Click(Primitive button)
+    {
+        Set("buttonvalue", button);
+        Call("knopverwerken");
+    }
+
+    [Fact]
+    public void BiddingBoxRefusesAnInsufficientBidAndAWrongDouble()
+    {
+        Set("zoom", 1);
+        Call("biedkastmaken");
+        Primitive levels = Get("button");
+        // South (3) after North's 1SA (5) and East's pass: the last bid is partner's.
+        Set("speler", 3); Set("partner", 1); Set("links", 4); Set("rechts", 2);
+        Set("vorigebiedhoogte", 5); Set("vorigedbl", 0); Set("vorigerdbl", 0); Set("geboden", 1);
+        Set("bod", ""); Set("niveau", 0);
+
+        Click(levels[1]);
+        Click(Get("c1"));                      // 1♥ is below 1SA
+        Assert.Equal("", (string)Get("bod"));
+        Assert.StartsWith("Onvoldoende bod: 1♥", (string)Get("melding"));
+
+        Click(Get("bl"));                      // DBL of partner's bid
+        Assert.Equal("", (string)Get("bod"));
+        Click(Get("br"));                      // RDBL without a double
+        Assert.Equal("", (string)Get("bod"));
+
+        Click(levels[1]);
+        Click(Get("e1"));                      // 1SA again is not higher either
+        Assert.Equal("", (string)Get("bod"));
+
+        Click(levels[2]);
+        Click(Get("c1"));
+        Assert.Equal("2♥", (string)Get("bod"));
+
+        // East (an opponent) made the last bid: now DBL goes.
+        Set("bod", ""); Set("geboden", 2);
+        Click(Get("bl"));
+        Assert.Equal("DBL", (string)Get("bod"));
+    }
+}
