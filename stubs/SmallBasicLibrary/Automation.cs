@@ -1,7 +1,7 @@
 // Test hook of the replacement library: when SB_SCRIPT names a file, its lines are carried out against the
 // window on a thread of their own, as a person would use it (clicks go through the controls' own events).
 // Lines: wait MS | idle | waitfor CAPTION | click CAPTION | clickname NAME | mouse X Y [right] | key NAME |
-//        text N TEXT (N-th text box) | set NAME VALUE (check box, radio button, combo box index, text box) | ok | close
+//        text N TEXT (N-th text box) | set NAME VALUE (check box, radio button clicked, combo box index, text box) | ok | close
 using System;
 using System.IO;
 using System.Linq;
@@ -51,7 +51,7 @@ namespace Microsoft.SmallBasic.Library
         {
             Thread.Sleep(200);
             var until = DateTime.UtcNow.AddSeconds(30);
-            while (Host.PendingEvents > 0 && DateTime.UtcNow < until) Thread.Sleep(50);
+            while (Host.PendingEvents > 0 && MessageWindow.Open == null && DateTime.UtcNow < until) Thread.Sleep(50);
             Thread.Sleep(200);
         }
 
@@ -80,7 +80,7 @@ namespace Microsoft.SmallBasic.Library
                     case "clickname":
                         {
                             var it = WaitFor(i => string.Equals(i.Name, arg, StringComparison.OrdinalIgnoreCase), arg);
-                            Host.UI(() => ((Button)it.Control).PerformClick());
+                            Host.UI(() => { if (it.Control is RadioButton r) r.PerformClick(); else ((Button)it.Control).PerformClick(); });
                             Idle();
                             break;
                         }
@@ -117,7 +117,7 @@ namespace Microsoft.SmallBasic.Library
                                 switch (it.Control)
                                 {
                                     case CheckBox c: c.Checked = v.Equals("true", StringComparison.OrdinalIgnoreCase); break;
-                                    case RadioButton r: r.Checked = v.Equals("true", StringComparison.OrdinalIgnoreCase); break;
+                                    case RadioButton r: if (v.Equals("true", StringComparison.OrdinalIgnoreCase)) r.PerformClick(); break;
                                     case ComboBox c: c.SelectedIndex = int.Parse(v) - 1; break;
                                     default: it.Control.Text = v; break;
                                 }
