@@ -172,7 +172,7 @@ namespace Microsoft.SmallBasic.Library
             Host.EnsureWindow();
             Host.UI(() =>
             {
-                var f = new Form { Text = title, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12) };
+                var f = new Form { Text = title, StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12) };
                 var label = new Label { Text = text, AutoSize = true, MaximumSize = new Size(500, 0), Location = new Point(12, 12) };
                 var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(12, 24 + label.PreferredHeight) };
                 f.Controls.Add(label); f.Controls.Add(ok); f.AcceptButton = ok;
@@ -362,7 +362,7 @@ namespace Microsoft.SmallBasic.Library
 
         public static Primitive AddButton(Primitive caption, Primitive left, Primitive top)
         {
-            var it = NewControl("Button", () => new Button { Text = (string)caption, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowOnly, UseVisualStyleBackColor = true, BackColor = SystemColors.Control }, D(left), D(top));
+            var it = NewControl("Button", () => new Button { Text = (string)caption, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, UseVisualStyleBackColor = true, BackColor = SystemColors.Control }, D(left), D(top));
             string name = it.Name;
             Host.UI(() => it.Control.Click += (s, e) => Host.Raise(() => OnButtonClicked, () => LastButton = name));
             return name;
