@@ -206,7 +206,7 @@ sealed class _SmallBasicProgram {
 			}
 			
 			if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(i == (Primitive)13d)) {
-				kwets = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Primitive)" Z/-", kwets, i);
+				kwets = Microsoft.SmallBasic.Library.Primitive.SetArrayValue((Primitive)" N/allen", kwets, i);
 			}
 			
 			if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(i == (Primitive)14d)) {

@@ -117,7 +117,7 @@ sealed class _SmallBasicProgram {
     GraphicsWindow.BrushColor = "red";
     reset = Controls.AddButton("Reset ontwerpstatistiek", 500 * zoom, 460 * zoom);
     Controls.SetSize(reset, 450 * zoom, 50 * zoom);
-    vijfkaarthoog = File.ReadLine(@"C:\sparringpartner\syskaart.txt", 2);
+    vijfkaarthoog = File.ReadLine(@"C:\sparringpartner\syskaart.txt", 5);
     hits = 0;
     deals = 0;
     teller = 0;
@@ -760,8 +760,8 @@ sealed class _SmallBasicProgram {
             }
           }
           raak = 0;
-          // Only applies when line 2 of syskaart.txt is 0. It widens the weak two to 8-11 points
-          // and also allows a 6+ diamond suit.
+          // Only applies when line 5 of syskaart.txt (five-card majors) is 0. It widens the weak
+          // two to 8-11 points and also allows a 6+ diamond suit.
           if (op_And(keuze == "zwakke2", vijfkaarthoog == 0)) {
             i = 1;
             while (i <= 3) {
