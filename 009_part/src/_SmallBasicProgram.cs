@@ -121,6 +121,8 @@ internal sealed class _SmallBasicProgram
   static Primitive l;
   static Primitive nodsize_n;
 
+  static void Main() { _Main(); }
+
   /// <summary>
   ///The entry point of the program.
   ///</summary>
@@ -684,6 +686,8 @@ internal sealed class _SmallBasicProgram
       }
       if ((Text.ConvertToLowerCase(userinput) == "set"))
       {
+        // The staged values become the settings, so that the autosave written by reset carries them too.
+        cvarval = tcvarval;
         pars();
         // Line 1 is the header, and settings 1-8 go on lines 2-9. reset then restarts the program
         // with them.

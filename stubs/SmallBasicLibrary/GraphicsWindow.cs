@@ -177,7 +177,7 @@ namespace Microsoft.SmallBasic.Library
                 var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(12, 24 + label.PreferredHeight) };
                 f.Controls.Add(label); f.Controls.Add(ok); f.AcceptButton = ok;
                 Open = f;
-                try { f.ShowDialog(Host.Form); } finally { Open = null; f.Dispose(); }
+                try { f.ShowDialog(Host.Form); } finally { Open = null; f.Dispose(); Input.LeftDown = Input.RightDown = false; }
             });
         }
     }
