@@ -442,8 +442,8 @@ sealed partial class _SmallBasicProgram
 					{
 						kleur = i;
 						rang = lengte[speler][kleur];
-						// With the top two cards in sequence the top card is led instead of the
-						// lowest, as kieskaart does for the same rule.
+						// With the top two cards in sequence the top card is played instead of
+						// the lowest, as kieskaart does for the same rule.
 						if (((bool)((value[kaart[speler][kleur][1]] - value[kaart[speler][kleur][2]] == 1))))
 						{
 							rang = 1;

@@ -62,6 +62,7 @@ namespace Microsoft.SmallBasic.Library
         public static explicit operator string(Primitive p) => p.Text;
         public static explicit operator double(Primitive p) => (double)p.Number;
         public static explicit operator int(Primitive p) => (int)p.Number;
+        public static explicit operator bool(Primitive p) => ConvertToBoolean(p);
 
         public override string ToString() => Text;
 
