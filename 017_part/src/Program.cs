@@ -61,10 +61,10 @@ internal sealed partial class _SmallBasicProgram
         for (i = 1; Primitive.ConvertToBoolean(i <= regel); i += 1)
         {
             GraphicsWindow.BrushColor = LastCharBrush(Primitive.GetArrayValue(rows, i));
-            // Only the north column sets the font size to 30, and it stays at 30 for the east,
-            // south and west columns drawn after it.
+            // Only the north column sets the font size, and it stays so for the east, south and
+            // west columns drawn after it; at the default zoom of 1.25 it is 30.
             if (setFontSize)
-                GraphicsWindow.FontSize = 30;
+                GraphicsWindow.FontSize = zoom * 24;
             // Rows are 22 units apart, starting below the headline: row 1 sits at zoom * 312.
             GraphicsWindow.DrawText(zoom * x, zoom * 290 + zoom * 22 * i, Primitive.GetArrayValue(rows, i));
         }

@@ -7,9 +7,10 @@ internal sealed partial class _SmallBasicProgram
   /// </summary>
   internal static void scoreberekening()
   {
-    // kwets is a shared field and is reset before each branch, so a value left by an earlier deal
+    // kwets and score are shared fields and are reset first, so a value left by an earlier deal
     // cannot carry over.
     kwets = 0;
+    score = 0;
     // Undertrick branch. The shortfall aantal - slagen[leider] is always at least 1 here.
     if (aantal > slagen[leider])
     {
@@ -41,7 +42,7 @@ internal sealed partial class _SmallBasicProgram
         }
         if (aantal - slagen[leider] > 3)
         {
-          score = -((aantal - slagen[leider]) * 200 - (aantal - slagen[leider] - 4) * 100);
+          score = -((aantal - slagen[leider]) * 200 + (aantal - slagen[leider] - 4) * 100);
         }
       }
       if ((kwets == 1) & (dbl == 1))
@@ -96,11 +97,23 @@ internal sealed partial class _SmallBasicProgram
       }
       if ((aantal == 8) & (kwets == 1) & (dbl == 1))
       {
-        score = 690 + (slagen[leider] - aantal) * 100;
+        score = 690 + (slagen[leider] - aantal) * 200;
       }
-      if ((aantal < 9) & (kwets == 1) & (rdbl == 1))
+      if ((aantal == 7) & (kwets == 0) & (rdbl == 1))
       {
-        score = 560 + (slagen[leider] - aantal) * 400;
+        score = 560 + (slagen[leider] - aantal) * 200;
+      }
+      if ((aantal == 8) & (kwets == 0) & (rdbl == 1))
+      {
+        score = 680 + (slagen[leider] - aantal) * 200;
+      }
+      if ((aantal == 7) & (kwets == 1) & (rdbl == 1))
+      {
+        score = 760 + (slagen[leider] - aantal) * 400;
+      }
+      if ((aantal == 8) & (kwets == 1) & (rdbl == 1))
+      {
+        score = 880 + (slagen[leider] - aantal) * 400;
       }
       if ((aantal == 9) & (kwets == 0) & (dbl == 1))
       {
@@ -110,7 +123,7 @@ internal sealed partial class _SmallBasicProgram
       {
         score = (slagen[leider] - 10) * 100 + 610;
       }
-      if ((aantal == 11) & (kwets == 0) & dbl - 1)
+      if ((aantal == 11) & (kwets == 0) & (dbl == 1))
       {
         score = (slagen[leider] - 11) * 100 + 670;
       }
@@ -181,11 +194,11 @@ internal sealed partial class _SmallBasicProgram
         }
         if (x == 4)
         {
-          score = 920 + (y - x) * 200;
+          score = 1120 + (y - x) * 400;
         }
         if (x == 5)
         {
-          score = 1040 + (y - x) * 200;
+          score = 1240 + (y - x) * 400;
         }
       }
       if ((aantal > 8) & (aantal < 12) & (kwets == 1) & (dbl == 1))
@@ -241,11 +254,11 @@ internal sealed partial class _SmallBasicProgram
       }
       if ((aantal == 12) & (slagen[leider] == 12) & (kwets == 0) & (rdbl == 1))
       {
-        score = 1680;
+        score = 1660;
       }
       if ((aantal == 12) & (slagen[leider] == 13) & (kwets == 0) & (rdbl == 1))
       {
-        score = 1880;
+        score = 1860;
       }
       if ((aantal == 12) & (slagen[leider] == 12) & (kwets == 1) & (rdbl == 1))
       {

@@ -311,7 +311,7 @@ internal static void tweedeman()
             inf=@"dekken 21a";
             break;
           }
-          if ((((value[kaart[speler][kleur][1]]-value[kaart[speler][kleur][1]]==1)&&(value[kaart[speler][kleur][1]]>waarde[rechts]))))
+          if ((((value[kaart[speler][kleur][1]]-value[kaart[speler][kleur][2]]==1)&&(value[kaart[speler][kleur][1]]>waarde[rechts]))))
           {
             rang=1;
             inf=@"dekken 22";

@@ -1041,7 +1041,7 @@ internal sealed partial class _SmallBasicProgram {
                 }
                 i = 1d;
                 while (Primitive.ConvertToBoolean((i <= 4d))) {
-                    if (Primitive.ConvertToBoolean(Primitive.op_And((Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), i) > 0d), Primitive.GetArrayValue(Primitive.GetArrayValue(winner, partner), kleur) == 0d))) {
+                    if (Primitive.ConvertToBoolean(Primitive.op_And((Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), i) > 0d), Primitive.GetArrayValue(Primitive.GetArrayValue(winner, partner), i) == 0d))) {
                         kleur = i;
                         rang = Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), kleur);
                     }
