@@ -42,38 +42,8 @@ public class BavlnkovacTests : IDisposable
     /// <summary>Runs the copy with the automation script, the arguments and the console input; ends what it restarted.</summary>
     private static Harness.Result Run(string dir, string script, string args = "", string input = "")
     {
-        string drives = Harness.NewDrives();
-        var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "bavlnkovac.exe") + "\" " + args)
-        {
-            UseShellExecute = false,
-            RedirectStandardInput = true,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-            WorkingDirectory = dir,
-        };
-        psi.EnvironmentVariables["SB_DRIVES"] = drives;
-        if (string.IsNullOrEmpty(psi.EnvironmentVariables["DISPLAY"])) psi.EnvironmentVariables["DISPLAY"] = ":99";
-        File.WriteAllText(Path.Combine(drives, "script.txt"), script);
-        psi.EnvironmentVariables["SB_SCRIPT"] = Path.Combine(drives, "script.txt");
-        var r = new Harness.Result();
-        using (var p = Process.Start(psi))
-        {
-            var output = p.StandardOutput.ReadToEndAsync();
-            var error = p.StandardError.ReadToEndAsync();
-            p.StandardInput.Write(input);
-            p.StandardInput.Close();
-            if (!p.WaitForExit(60000))
-            {
-                r.TimedOut = true;
-                try { p.Kill(); } catch (Exception) { }
-                p.WaitForExit();
-            }
-            r.ExitCode = r.TimedOut ? -1 : p.ExitCode;
-            // A restarted copy holds the same output pipes: it is ended before the output is read to its end.
-            EndRestarted(dir);
-            r.Output = output.Result + error.Result;
-        }
-        return r;
+        // A restarted copy holds the same output pipes: it is ended before the output is read to its end.
+        return Harness.Run(Harness.StartInfo(Path.Combine(dir, "bavlnkovac.exe"), Harness.NewDrives(), script, args), 60000, null, input, () => EndRestarted(dir));
     }
 
     /// <summary>Ends the copies of the program that the run restarted (started by the copy's own exe path).</summary>

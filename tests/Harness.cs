@@ -3,6 +3,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 
 public static class Harness
 {
@@ -37,19 +38,21 @@ public static class Harness
     {
         public int ExitCode;
         public bool TimedOut;
+        public bool Stopped;
         public string Output;
     }
 
-    /// <summary>Runs a program from its start under Mono with SB_DRIVES set, optionally driven by an automation script
-    /// (see stubs/SmallBasicLibrary/Automation.cs); ends it after the timeout.</summary>
-    public static Result Run(string folder, string asm, string drives, string script = null, int timeoutMs = 60000, string args = "")
+    /// <summary>The start of a program under Mono with SB_DRIVES set and, when a script is given, the automation lines
+    /// (see stubs/SmallBasicLibrary/Automation.cs) written beside the drives.</summary>
+    public static ProcessStartInfo StartInfo(string exe, string drives, string script = null, string args = "")
     {
-        var psi = new ProcessStartInfo("mono", "\"" + Exe(folder, asm) + "\" " + args)
+        var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + args)
         {
             UseShellExecute = false,
+            RedirectStandardInput = true,
             RedirectStandardOutput = true,
             RedirectStandardError = true,
-            WorkingDirectory = Path.GetDirectoryName(Exe(folder, asm)),
+            WorkingDirectory = Path.GetDirectoryName(exe),
         };
         psi.EnvironmentVariables["SB_DRIVES"] = drives;
         if (string.IsNullOrEmpty(psi.EnvironmentVariables["DISPLAY"])) psi.EnvironmentVariables["DISPLAY"] = ":99";
@@ -59,19 +62,40 @@ public static class Harness
             File.WriteAllText(f, script);
             psi.EnvironmentVariables["SB_SCRIPT"] = f;
         }
+        return psi;
+    }
+
+    /// <summary>Runs a built program from its start (see StartInfo); ends it after the timeout.</summary>
+    public static Result Run(string folder, string asm, string drives, string script = null, int timeoutMs = 60000, string args = "") =>
+        Run(StartInfo(Exe(folder, asm), drives, script, args), timeoutMs);
+
+    /// <summary>Runs a program and ends it after the timeout. <paramref name="poll"/> is asked every 50 ms while it runs and
+    /// ends it when it answers true (Result.Stopped); <paramref name="input"/> is typed on its console;
+    /// <paramref name="afterExit"/> runs before the output is read, to end what the program started (it holds the output).</summary>
+    public static Result Run(ProcessStartInfo psi, int timeoutMs, Func<bool> poll = null, string input = "", Action afterExit = null)
+    {
         using (var p = Process.Start(psi))
         {
             var output = p.StandardOutput.ReadToEndAsync();
             var error = p.StandardError.ReadToEndAsync();
+            p.StandardInput.Write(input);
+            p.StandardInput.Close();
             var r = new Result();
-            if (!p.WaitForExit(timeoutMs))
+            var until = DateTime.UtcNow.AddMilliseconds(timeoutMs);
+            while (!p.HasExited && !r.Stopped && DateTime.UtcNow < until)
             {
-                r.TimedOut = true;
-                try { p.Kill(); } catch (Exception) { }
-                p.WaitForExit();
+                if (poll != null && poll()) r.Stopped = true;
+                else Thread.Sleep(50);
             }
-            r.ExitCode = r.TimedOut ? -1 : p.ExitCode;
-            r.Output = output.Result + error.Result;
+            if (!p.HasExited)
+            {
+                r.TimedOut = !r.Stopped;
+                try { p.Kill(); } catch (Exception) { }
+            }
+            p.WaitForExit();
+            r.ExitCode = r.TimedOut || r.Stopped ? -1 : p.ExitCode;
+            afterExit?.Invoke();
+            r.Output = (output.Wait(10000) ? output.Result : "") + (error.Wait(10000) ? error.Result : "");
             return r;
         }
     }

@@ -69,50 +69,18 @@ public class RdpLauncherTests
     /// while it runs is kept in <paramref name="seen"/>. Processes it started that are still running are ended afterwards.</summary>
     private static Harness.Result Run(Launcher l, string args, string script, ISet<string> seen, int timeoutMs = 45000)
     {
-        var psi = new ProcessStartInfo("mono", "\"" + l.Exe + "\" " + args)
-        {
-            UseShellExecute = false,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-            WorkingDirectory = l.Dir,
-        };
-        psi.EnvironmentVariables["SB_DRIVES"] = l.Drives;
+        var psi = Harness.StartInfo(l.Exe, l.Drives, script, args);
         psi.EnvironmentVariables["TMPDIR"] = l.Tmp;
-        if (string.IsNullOrEmpty(psi.EnvironmentVariables["DISPLAY"])) psi.EnvironmentVariables["DISPLAY"] = ":99";
-        if (script != null)
+        // What it started lives on (a stand-in, the restarted launcher): seen, then ended at once.
+        return Harness.Run(psi, timeoutMs, () => { foreach (var o in Ours(l)) seen.Add(o.Value); return false; }, "", () =>
         {
-            string f = Path.Combine(l.Drives, "script.txt");
-            File.WriteAllText(f, script);
-            psi.EnvironmentVariables["SB_SCRIPT"] = f;
-        }
-        var r = new Harness.Result();
-        using (var p = Process.Start(psi))
-        {
-            var output = p.StandardOutput.ReadToEndAsync();
-            var error = p.StandardError.ReadToEndAsync();
-            var until = DateTime.UtcNow.AddMilliseconds(timeoutMs);
-            while (!p.HasExited && DateTime.UtcNow < until)
-            {
-                foreach (var o in Ours(l)) seen.Add(o.Value);
-                Thread.Sleep(50);
-            }
-            if (!p.HasExited)
-            {
-                r.TimedOut = true;
-                try { p.Kill(); } catch (Exception) { }
-            }
-            p.WaitForExit();
-            r.ExitCode = r.TimedOut ? -1 : p.ExitCode;
-            // What it started lives on (a stand-in, the restarted launcher): seen, then ended at once.
             for (int i = 0; i < 3; i++)
             {
                 foreach (var o in Ours(l)) seen.Add(o.Value);
                 KillOurs(l);
                 Thread.Sleep(100);
             }
-            r.Output = (output.Wait(10000) ? output.Result : "") + (error.Wait(10000) ? error.Result : "");
-        }
-        return r;
+        });
     }
 
     [Fact]

@@ -268,7 +268,6 @@ namespace FC
                     }
                 case "Line":
                     return NearSegment(x, y, it.X, it.Y, it.X2, it.Y2, pad + 1);
-                case "Triangle":
                 case "Polygon":
                     {
                         if (it.Points == null || it.Points.Length == 0) return false;

@@ -1,6 +1,6 @@
 // Test hook of the replacement library: when SB_SCRIPT names a file, its lines are carried out against the
 // window on a thread of their own, as a person would use it (clicks go through the controls' own events).
-// Lines: wait MS | idle | waitfor CAPTION | click CAPTION | clickname NAME | mouse X Y [right] | key NAME |
+// Lines: wait MS | waitfor CAPTION | click CAPTION | clickname NAME | mouse X Y [right] | key NAME |
 //        text N TEXT (N-th text box) | set NAME VALUE (check box, radio button clicked, combo box index, text box) | ok | close
 using System;
 using System.IO;
@@ -68,7 +68,6 @@ namespace Microsoft.SmallBasic.Library
                 switch (cmd)
                 {
                     case "wait": Thread.Sleep(int.Parse(arg)); break;
-                    case "idle": Idle(); break;
                     case "waitfor": Caption(arg); break;
                     case "click":
                         {

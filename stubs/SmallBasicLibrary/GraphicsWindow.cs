@@ -61,18 +61,13 @@ namespace Microsoft.SmallBasic.Library
         public static Primitive PenWidth { get => Host.PenWidth; set => Host.PenWidth = D(value); }
         public static Primitive FontSize { get => Host.FontSize; set => Host.FontSize = D(value); }
         public static Primitive FontName { get => Host.FontName; set => Host.FontName = (string)value; }
-        public static Primitive FontBold { get => Host.FontBold; set => Host.FontBold = Primitive.ConvertToBoolean(value); }
-        public static Primitive FontItalic { get => Host.FontItalic; set => Host.FontItalic = Primitive.ConvertToBoolean(value); }
 
         public static Primitive MouseX => Input.MouseX;
         public static Primitive MouseY => Input.MouseY;
         public static Primitive LastKey => Input.LastKey;
 
         public static event SmallBasicCallback MouseDown { add { Host.EnsureWindow(); Input.OnMouseDown = value; } remove { Input.OnMouseDown = null; } }
-        public static event SmallBasicCallback MouseUp { add { Host.EnsureWindow(); Input.OnMouseUp = value; } remove { Input.OnMouseUp = null; } }
-        public static event SmallBasicCallback MouseMove { add { Host.EnsureWindow(); Input.OnMouseMove = value; } remove { Input.OnMouseMove = null; } }
         public static event SmallBasicCallback KeyDown { add { Host.EnsureWindow(); Input.OnKeyDown = value; } remove { Input.OnKeyDown = null; } }
-        public static event SmallBasicCallback KeyUp { add { Host.EnsureWindow(); Input.OnKeyUp = value; } remove { Input.OnKeyUp = null; } }
 
         public static void Show() => Host.UI(() => { Host.Form.Show(); Host.Form.Activate(); });
         public static void Hide() { if (Host.HasWindow) Host.UI(() => Host.Form.Hide()); }
@@ -133,27 +128,6 @@ namespace Microsoft.SmallBasic.Library
             f.Draw(g => { using (var b = new SolidBrush(color)) g.FillRectangle(b, (float)D(x), (float)D(y), (float)D(width), (float)D(height)); });
         }
 
-        public static void DrawEllipse(Primitive x, Primitive y, Primitive width, Primitive height)
-        {
-            var f = Host.EnsureWindow();
-            var color = Host.PenColor; float w = (float)Host.PenWidth;
-            f.Draw(g => { using (var p = new Pen(color, w)) g.DrawEllipse(p, (float)D(x), (float)D(y), (float)D(width), (float)D(height)); });
-        }
-
-        public static void FillEllipse(Primitive x, Primitive y, Primitive width, Primitive height)
-        {
-            var f = Host.EnsureWindow();
-            var color = Host.BrushColor;
-            f.Draw(g => { using (var b = new SolidBrush(color)) g.FillEllipse(b, (float)D(x), (float)D(y), (float)D(width), (float)D(height)); });
-        }
-
-        public static void DrawImage(Primitive imageName, Primitive x, Primitive y)
-        {
-            var f = Host.EnsureWindow();
-            var img = Host.LoadImage((string)imageName);
-            f.Draw(g => g.DrawImage(img, (float)D(x), (float)D(y), img.Width, img.Height));
-        }
-
         public static void DrawResizedImage(Primitive imageName, Primitive x, Primitive y, Primitive width, Primitive height)
         {
             var f = Host.EnsureWindow();
@@ -192,8 +166,6 @@ namespace Microsoft.SmallBasic.Library
     {
         public static Primitive IsLeftButtonDown => Input.LeftDown;
         public static Primitive IsRightButtonDown => Input.RightDown;
-        public static Primitive MouseX => Host.HasWindow ? Host.UI(() => Host.Form.Canvas.PointToScreen(new Point((int)Input.MouseX, 0)).X) : 0;
-        public static Primitive MouseY => Host.HasWindow ? Host.UI(() => Host.Form.Canvas.PointToScreen(new Point(0, (int)Input.MouseY)).Y) : 0;
     }
 
     public static class ImageList
@@ -205,9 +177,6 @@ namespace Microsoft.SmallBasic.Library
             lock (Host.Gate) Host.ImageList[name] = img;
             return name;
         }
-
-        public static Primitive GetWidthOfImage(Primitive imageName) => Host.LoadImage((string)imageName).Width;
-        public static Primitive GetHeightOfImage(Primitive imageName) => Host.LoadImage((string)imageName).Height;
     }
 
     public static class Shapes
@@ -238,20 +207,6 @@ namespace Microsoft.SmallBasic.Library
         {
             var it = New("Rectangle");
             it.W = (float)D(width); it.H = (float)D(height);
-            return Host.Add(it);
-        }
-
-        public static Primitive AddEllipse(Primitive width, Primitive height)
-        {
-            var it = New("Ellipse");
-            it.W = (float)D(width); it.H = (float)D(height);
-            return Host.Add(it);
-        }
-
-        public static Primitive AddTriangle(Primitive x1, Primitive y1, Primitive x2, Primitive y2, Primitive x3, Primitive y3)
-        {
-            var it = New("Triangle");
-            it.Points = new[] { new PointF((float)D(x1), (float)D(y1)), new PointF((float)D(x2), (float)D(y2)), new PointF((float)D(x3), (float)D(y3)) };
             return Host.Add(it);
         }
 
@@ -297,9 +252,6 @@ namespace Microsoft.SmallBasic.Library
             t.Start();
         }
 
-        public static Primitive GetLeft(Primitive shapeName) => Host.Find((string)shapeName)?.X ?? 0;
-        public static Primitive GetTop(Primitive shapeName) => Host.Find((string)shapeName)?.Y ?? 0;
-
         public static void Rotate(Primitive shapeName, Primitive angle)
         {
             var it = Host.Find((string)shapeName);
@@ -319,8 +271,6 @@ namespace Microsoft.SmallBasic.Library
             Host.Redraw();
         }
 
-        public static Primitive GetOpacity(Primitive shapeName) => Host.Find((string)shapeName)?.Opacity ?? 0;
-
         public static void Remove(Primitive shapeName) => Host.Remove((string)shapeName);
 
         public static void SetText(Primitive shapeName, Primitive text)
@@ -336,14 +286,12 @@ namespace Microsoft.SmallBasic.Library
     public static class Controls
     {
         private static double D(Primitive p) => (double)p.Number;
-        internal static string LastButton = "", LastTextBox = "";
-        internal static SmallBasicCallback OnButtonClicked, OnTextTyped;
+        internal static string LastButton = "";
+        internal static SmallBasicCallback OnButtonClicked;
 
         public static Primitive LastClickedButton => LastButton;
-        public static Primitive LastTypedTextBox => LastTextBox;
 
         public static event SmallBasicCallback ButtonClicked { add => OnButtonClicked = value; remove => OnButtonClicked = null; }
-        public static event SmallBasicCallback TextTyped { add => OnTextTyped = value; remove => OnTextTyped = null; }
 
         internal static Item NewControl(string kind, Func<Control> make, double x, double y)
         {
@@ -370,16 +318,7 @@ namespace Microsoft.SmallBasic.Library
 
         public static Primitive AddTextBox(Primitive left, Primitive top)
         {
-            var it = NewControl("TextBox", () => new TextBox { Width = 160 }, D(left), D(top));
-            string name = it.Name;
-            Host.UI(() => it.Control.TextChanged += (s, e) => { if (OnTextTyped != null) Host.Raise(() => OnTextTyped, () => LastTextBox = name); });
-            return name;
-        }
-
-        public static Primitive AddMultiLineTextBox(Primitive left, Primitive top)
-        {
-            var it = NewControl("TextBox", () => new TextBox { Multiline = true, Width = 200, Height = 80, ScrollBars = ScrollBars.Vertical }, D(left), D(top));
-            return it.Name;
+            return NewControl("TextBox", () => new TextBox { Width = 160 }, D(left), D(top)).Name;
         }
 
         public static Primitive GetButtonCaption(Primitive buttonName) => GetText(buttonName);
@@ -406,6 +345,5 @@ namespace Microsoft.SmallBasic.Library
 
         public static void HideControl(Primitive controlName) => Shapes.HideShape(controlName);
         public static void ShowControl(Primitive controlName) => Shapes.ShowShape(controlName);
-        public static void Remove(Primitive controlName) => Host.Remove((string)controlName);
     }
 }

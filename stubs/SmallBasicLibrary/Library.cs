@@ -28,7 +28,6 @@ namespace Microsoft.SmallBasic.Library
     public static class File
     {
         private static readonly Encoding Utf8 = new UTF8Encoding(false);
-        public static Primitive LastError { get; set; } = "";
 
         private static string[] Lines(string path) =>
             System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path, Utf8).Replace("\r\n", "\n").Split('\n') : new string[0];
@@ -42,7 +41,7 @@ namespace Microsoft.SmallBasic.Library
                 int count = lines.Length > 0 && lines[lines.Length - 1] == "" ? lines.Length - 1 : lines.Length;
                 return n >= 1 && n <= count ? lines[n - 1] : "";
             }
-            catch (Exception e) { LastError = e.Message; return ""; }
+            catch (Exception) { return ""; }
         }
 
         public static Primitive WriteLine(Primitive filePath, Primitive lineNumber, Primitive contents)
@@ -58,13 +57,7 @@ namespace Microsoft.SmallBasic.Library
                 System.IO.File.WriteAllText(path, string.Join("\n", lines) + "\n", Utf8);
                 return "SUCCESS";
             }
-            catch (Exception e) { LastError = e.Message; return "FAILED"; }
-        }
-
-        public static Primitive AppendContents(Primitive filePath, Primitive contents)
-        {
-            try { System.IO.File.AppendAllText(Paths.Map((string)filePath), (string)contents + "\n", Utf8); return "SUCCESS"; }
-            catch (Exception e) { LastError = e.Message; return "FAILED"; }
+            catch (Exception) { return "FAILED"; }
         }
 
         public static Primitive ReadContents(Primitive filePath)
@@ -74,13 +67,13 @@ namespace Microsoft.SmallBasic.Library
                 string p = Paths.Map((string)filePath);
                 return System.IO.File.Exists(p) ? System.IO.File.ReadAllText(p, Utf8) : "";
             }
-            catch (Exception e) { LastError = e.Message; return ""; }
+            catch (Exception) { return ""; }
         }
 
         public static Primitive WriteContents(Primitive filePath, Primitive contents)
         {
             try { System.IO.File.WriteAllText(Paths.Map((string)filePath), (string)contents, Utf8); return "SUCCESS"; }
-            catch (Exception e) { LastError = e.Message; return "FAILED"; }
+            catch (Exception) { return "FAILED"; }
         }
 
         public static Primitive CopyFile(Primitive sourceFilePath, Primitive destinationFilePath)
@@ -92,37 +85,25 @@ namespace Microsoft.SmallBasic.Library
                 System.IO.File.Copy(Paths.Map((string)sourceFilePath), dest, true);
                 return "SUCCESS";
             }
-            catch (Exception e) { LastError = e.Message; return "FAILED"; }
+            catch (Exception) { return "FAILED"; }
         }
 
         public static Primitive DeleteFile(Primitive filePath)
         {
             try { System.IO.File.Delete(Paths.Map((string)filePath)); return "SUCCESS"; }
-            catch (Exception e) { LastError = e.Message; return "FAILED"; }
+            catch (Exception) { return "FAILED"; }
         }
 
         public static Primitive CreateDirectory(Primitive directoryPath)
         {
             try { Directory.CreateDirectory(Paths.Map((string)directoryPath)); return "SUCCESS"; }
-            catch (Exception e) { LastError = e.Message; return "FAILED"; }
+            catch (Exception) { return "FAILED"; }
         }
 
         public static Primitive DeleteDirectory(Primitive directoryPath)
         {
             try { Directory.Delete(Paths.Map((string)directoryPath), true); return "SUCCESS"; }
-            catch (Exception e) { LastError = e.Message; return "FAILED"; }
-        }
-
-        public static Primitive GetFiles(Primitive directoryPath)
-        {
-            try
-            {
-                var r = new Primitive("");
-                int i = 1;
-                foreach (var f in Directory.GetFiles(Paths.Map((string)directoryPath)).OrderBy(x => x, StringComparer.Ordinal)) r[i++] = f;
-                return r;
-            }
-            catch (Exception e) { LastError = e.Message; return "FAILED"; }
+            catch (Exception) { return "FAILED"; }
         }
     }
 
@@ -136,9 +117,7 @@ namespace Microsoft.SmallBasic.Library
         public static Primitive EndsWith(Primitive text, Primitive subText) => B(((string)text).EndsWith((string)subText, StringComparison.Ordinal));
         public static Primitive StartsWith(Primitive text, Primitive subText) => B(((string)text).StartsWith((string)subText, StringComparison.Ordinal));
         public static Primitive ConvertToLowerCase(Primitive text) => ((string)text).ToLowerInvariant();
-        public static Primitive ConvertToUpperCase(Primitive text) => ((string)text).ToUpperInvariant();
         public static Primitive GetCharacter(Primitive characterCode) => char.ConvertFromUtf32((int)characterCode.Number);
-        public static Primitive GetCharacterCode(Primitive character) { string s = (string)character; return s.Length == 0 ? 0 : char.ConvertToUtf32(s, 0); }
 
         public static Primitive GetIndexOf(Primitive text, Primitive subText)
         {
@@ -167,15 +146,12 @@ namespace Microsoft.SmallBasic.Library
     public static class Math
     {
         internal static Random Random = new Random();
-        public static Primitive Pi => (decimal)System.Math.PI;
         public static Primitive Abs(Primitive number) => System.Math.Abs(number.Number);
         public static Primitive Ceiling(Primitive number) => System.Math.Ceiling(number.Number);
         public static Primitive Floor(Primitive number) => System.Math.Floor(number.Number);
         public static Primitive Round(Primitive number) => System.Math.Round(number.Number, MidpointRounding.AwayFromZero);
         public static Primitive Max(Primitive number1, Primitive number2) => System.Math.Max(number1.Number, number2.Number);
         public static Primitive Min(Primitive number1, Primitive number2) => System.Math.Min(number1.Number, number2.Number);
-        public static Primitive Power(Primitive baseNumber, Primitive exponent) => System.Math.Pow((double)baseNumber.Number, (double)exponent.Number);
-        public static Primitive SquareRoot(Primitive number) => System.Math.Sqrt((double)number.Number);
 
         public static Primitive Remainder(Primitive dividend, Primitive divisor)
         {
@@ -204,26 +180,12 @@ namespace Microsoft.SmallBasic.Library
             foreach (var k in array.Keys) r[i++] = k;
             return r;
         }
-
-        public static Primitive ContainsIndex(Primitive array, Primitive index) => Primitive.GetArrayValue(array, index) != "" ;
-
-        public static Primitive ContainsValue(Primitive array, Primitive value)
-        {
-            foreach (var k in array.Keys) if (Primitive.ConvertToBoolean(Primitive.GetArrayValue(array, k) == value)) return true;
-            return false;
-        }
     }
 
     public static class Clock
     {
         public static Primitive Date => DateTime.Now.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-        public static Primitive Time => DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
-        public static Primitive Day => DateTime.Now.Day;
         public static Primitive Month => DateTime.Now.Month;
-        public static Primitive Year => DateTime.Now.Year;
-        public static Primitive Hour => DateTime.Now.Hour;
-        public static Primitive Minute => DateTime.Now.Minute;
-        public static Primitive Second => DateTime.Now.Second;
         public static Primitive ElapsedMilliseconds => (decimal)(DateTime.UtcNow - new DateTime(1900, 1, 1)).TotalMilliseconds;
     }
 
@@ -255,25 +217,18 @@ namespace Microsoft.SmallBasic.Library
         internal static bool Visible;
         public static Primitive Title { get; set; } = "";
         public static Primitive ForegroundColor { get; set; } = "Gray";
-        public static Primitive BackgroundColor { get; set; } = "Black";
         public static void Show() => Visible = true;
         public static void Hide() => Visible = false;
         public static void Clear() { }
         public static void WriteLine(Primitive data) { Visible = true; Console.WriteLine((string)data); }
-        public static void Write(Primitive data) { Visible = true; Console.Write((string)data); }
         public static Primitive Read() { Visible = true; return Console.ReadLine() ?? ""; }
         public static void PauseIfVisible() { }
-        public static void Pause() { }
     }
 
     /// <summary>Sound: a plain stand-in that returns (no audio device here).</summary>
     public static class Sound
     {
         public static void PlayAndWait(Primitive filePath) { }
-        public static void Play(Primitive filePath) { }
-        public static void Stop(Primitive filePath) { }
-        public static void PlayChime() { }
-        public static void PlayClick() { }
     }
 
     public static class Timer
@@ -300,9 +255,6 @@ namespace Microsoft.SmallBasic.Library
                 Host.Post(() => { try { onTick?.Invoke(); } finally { pending = 0; } });
             }, null, interval, interval);
         }
-
-        public static void Pause() => timer?.Change(Timeout.Infinite, Timeout.Infinite);
-        public static void Resume() => timer?.Change(interval, interval);
     }
 
     public static class Network
@@ -312,17 +264,6 @@ namespace Microsoft.SmallBasic.Library
             try
             {
                 using (var wc = new WebClient()) return wc.DownloadString((string)url);
-            }
-            catch (Exception) { return ""; }
-        }
-
-        public static Primitive DownloadFile(Primitive url)
-        {
-            try
-            {
-                string tmp = Path.GetTempFileName();
-                using (var wc = new WebClient()) wc.DownloadFile((string)url, tmp);
-                return tmp;
             }
             catch (Exception) { return ""; }
         }

@@ -35,8 +35,6 @@ namespace Microsoft.SmallBasic.Library
 
         public bool IsNumber => TryNumber(Text, out _);
 
-        public bool IsArray => GetArray().Count > 0;
-
         internal static bool TryNumber(string s, out decimal d)
         {
             d = 0m;
@@ -55,7 +53,6 @@ namespace Microsoft.SmallBasic.Library
         public static implicit operator Primitive(int n) => new Primitive(n);
         public static implicit operator Primitive(long n) => new Primitive((decimal)n);
         public static implicit operator Primitive(double n) => new Primitive(n);
-        public static implicit operator Primitive(float n) => new Primitive((double)n);
         public static implicit operator Primitive(decimal n) => new Primitive(n);
         public static implicit operator Primitive(bool b) => new Primitive(b ? "True" : "False");
 
