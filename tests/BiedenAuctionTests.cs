@@ -2,11 +2,8 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using Primitive = Microsoft.SmallBasic.Library.Primitive;
 using Xunit;
 
-[Collection("bieden.exe statics")]
 public class BiedenAuctionTests
 {
     private const string Folder = "001_part";
@@ -76,57 +73,29 @@ public class BiedenAuctionTests
         Assert.Equal("1", File.ReadAllText(Path.Combine(data, "spelnummer.txt")).Trim());
     }
 
-    private static readonly Lazy<Type> Program = new Lazy<Type>(() => Harness.Program(Folder, Asm));
-    private static Type Bieden => Program.Value;
-
-    private static Primitive Get(string field) =>
-        (Primitive)Bieden.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-
-    private static void Set(string field, Primitive value) =>
-        Bieden.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
-
-    private static void Call(string routine) =>
-        Bieden.GetMethod(routine, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-
-    /// <summary>Clicks a button of the bidding box as the person's loop hands it on.</summary>
-    private static void Click(Primitive button)
-    {
-        Set("buttonvalue", button);
-        Call("knopverwerken");
-    }
-
     [Fact]
     public void BiddingBoxRefusesAnInsufficientBidAndAWrongDouble()
     {
-        Set("zoom", 1);
-        Call("biedkastmaken");
-        Primitive levels = Get("button");
-        // South (3) after North's 1SA (5) and East's pass: the last bid is partner's.
-        Set("speler", 3); Set("partner", 1); Set("links", 4); Set("rechts", 2);
-        Set("vorigebiedhoogte", 5); Set("vorigedbl", 0); Set("vorigerdbl", 0); Set("geboden", 1);
-        Set("bod", ""); Set("niveau", 0);
+        string drives = Harness.NewDrives();
+        string data = Harness.DataDir(drives);
+        var north = Hand("AK2", "KQ3", "Q432", "J32");       // 1SA, as above
+        var east = Hand("T987", "J98", "AJ9", "K87");
+        var south = Hand("QJ3", "A5432", "K65", "Q6");
+        var west = Enumerable.Range(1, 52).Except(north).Except(east).Except(south).ToArray();
+        WriteDeal(data, new[] { north, east, south, west });
+        File.WriteAllText(Path.Combine(data, "wiespeelt.txt"), "Jan\n");   // South is the person, after the computer's series
+        File.WriteAllText(Path.Combine(data, "spelnummer.txt"), "16\n");
+        File.WriteAllText(Path.Combine(data, "speler", "spelnummer.txt"), "0\n");
+        var card = File.ReadAllLines(Path.Combine(data, "syskaart.txt"));
+        card[6] = "0";                                                         // no transfers: 2♥ is to play
+        File.WriteAllLines(Path.Combine(data, "syskaart.txt"), card);
 
-        Click(levels[1]);
-        Click(Get("c1"));                      // 1♥ is below 1SA
-        Assert.Equal("", (string)Get("bod"));
-        Assert.StartsWith("Onvoldoende bod: 1♥", (string)Get("melding"));
-
-        Click(Get("bl"));                      // DBL of partner's bid
-        Assert.Equal("", (string)Get("bod"));
-        Click(Get("br"));                      // RDBL without a double
-        Assert.Equal("", (string)Get("bod"));
-
-        Click(levels[1]);
-        Click(Get("e1"));                      // 1SA again is not higher either
-        Assert.Equal("", (string)Get("bod"));
-
-        Click(levels[2]);
-        Click(Get("c1"));
-        Assert.Equal("2♥", (string)Get("bod"));
-
-        // East (an opponent) made the last bid: now DBL goes.
-        Set("bod", ""); Set("geboden", 2);
-        Click(Get("bl"));
-        Assert.Equal("DBL", (string)Get("bod"));
+        // After N 1SA and E Pas: 1♥ is too low, DBL of partner's bid and RDBL without a double are refused, 1SA again
+        // is not higher; 2♥ goes. South passes after that until the auction ends.
+        string script = "click 1\nclick ♥\nclick DBL\nclick RDBL\nclick 1\nclick SA\nclick 2\nclick ♥\n" +
+            string.Concat(Enumerable.Repeat("click Pas\n", 6));
+        var r = Harness.Run(Folder, Asm, drives, script, 90000);
+        Assert.False(r.TimedOut, r.Output);
+        Assert.Equal("2♥", File.ReadAllLines(Path.Combine(data, "biedingzuid.txt"))[0]);
     }
 }

@@ -133,7 +133,8 @@ public class SettingsScreensTests
         public void Dispose()
         {
             try { if (program != null && !program.HasExited) program.Kill(); } catch (Exception) { }
-            try { xvfb.Kill(); xvfb.WaitForExit(); } catch (Exception) { }
+            // Ended by SIGTERM, not Kill (SIGKILL), so that it removes its lock file.
+            try { Process.Start("kill", xvfb.Id.ToString()).WaitForExit(); xvfb.WaitForExit(5000); } catch (Exception) { }
             try { Directory.Delete(dir, true); } catch (Exception) { }
         }
     }

@@ -1,89 +1,32 @@
 // Tests of the unit converter (015_part, unitconverter.exe) and the LDUnits replacement it converts with.
-using System;
-using System.Diagnostics;
-using System.Linq;
-using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
 using LitDev;
-using Microsoft.SmallBasic.Library;
 using Xunit;
 
-public class UnitConverterTests : IClassFixture<UnitConverterTests.Running>
+public class UnitConverterTests
 {
-    /// <summary>unitconverter.exe started from its Main inside the test process (its window stays open to the end).</summary>
-    public sealed class Running
+    // The window's controls by the order the program makes them: ComboBox1 the type, 2 the unit from, 3 the unit to;
+    // TextBox1 the value, TextBox2 the result. Each choice waits for its handler, as a person would before the next.
+    private static string Run(string script)
     {
-        private readonly Type program;
-
-        public Running()
-        {
-            program = Harness.Program("015_part", "unitconverter");
-            var main = program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-            new Thread(() => main.Invoke(null, null)) { IsBackground = true }.Start();
-            Until(() => Field("scean") == "MainGUI", "the main screen");
-            Thread.Sleep(500); // the handlers are attached right after
-        }
-
-        public string Field(string name) =>
-            ((Primitive)program.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).ToString();
-
-        public static void Until(Func<bool> done, string what)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (watch.ElapsedMilliseconds > 20000) throw new TimeoutException("waited in vain for " + what);
-                Thread.Sleep(50);
-            }
-        }
-
-        public static Form FormWith(Func<Form, bool> match) => Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(match);
-
-        /// <summary>Selects entry n of a combo box and waits until a label shows the given text.</summary>
-        public void Choose(string fieldOfComboBox, int n, string fieldOfLabel, string label)
-        {
-            LDControls.ComboBoxSelect(Field(fieldOfComboBox), n);
-            Until(() => (string)Controls.GetTextBoxText(Field(fieldOfLabel)) == label, label);
-        }
-
-        /// <summary>Clicks a button as a person would: through its own Click event.</summary>
-        public void Click(string fieldOfButton)
-        {
-            string name = Field(fieldOfButton);
-            var form = FormWith(f => f.Controls.Find(name, true).Length > 0);
-            form.Invoke(new Action(() => ((Button)form.Controls.Find(name, true)[0]).PerformClick()));
-        }
+        var r = Harness.Run("015_part", "unitconverter", Harness.NewDrives(), script + "close\n", 60000);
+        Assert.False(r.TimedOut, r.Output);
+        return r.Output;
     }
-
-    private readonly Running app;
-
-    public UnitConverterTests(Running app) { this.app = app; }
 
     [Fact]
     public void ConvertShowsKelvinInFahrenheitToNineFigures()
     {
-        // Each choice waits for the label it changes, as a person would before choosing the next.
-        app.Choose("typelist", 4, "textbox1txt", "Enter the value in Celsius");   // Temperature
-        app.Choose("fromunitlist", 2, "textbox1txt", "Enter the value in Kelvin");
-        app.Choose("tounitlist", 3, "textbox2txt", "Value in Fahrenheit");
-        Controls.SetTextBoxText(app.Field("textbox1"), "300.123456789");
-        app.Click("convertbutton");
-        Running.Until(() => (string)Controls.GetTextBoxText(app.Field("textbox2")) != "", "a result");
-        Assert.Equal("80.5522222", (string)Controls.GetTextBoxText(app.Field("textbox2")));
+        // Temperature, from Kelvin, to Fahrenheit.
+        string output = Run("set ComboBox1 4\nset ComboBox2 2\nset ComboBox3 3\nset TextBox1 300.123456789\nclick Convert\nshow TextBox2\n");
+        Assert.Contains("TextBox2: 80.5522222\n", output);
     }
 
     [Fact]
     public void ConvertRefusesTextThatIsNoNumber()
     {
-        Controls.SetTextBoxText(app.Field("textbox1"), "twelve");
-        app.Click("convertbutton");
-        Form message = null;
-        Running.Until(() => (message = Running.FormWith(f => f.Text == "Error")) != null, "the message");
-        string text = (string)message.Invoke(new Func<string>(() => string.Join(" ", message.Controls.Cast<Control>().Select(c => c.Text))));
-        message.Invoke(new Action(() => message.Close()));
-        Assert.Contains("Please enter a number", text);
-        Running.Until(() => (string)Controls.GetTextBoxText(app.Field("textbox1")) == "", "the input box to be cleared");
+        string output = Run("set TextBox1 twelve\nclick Convert\nok\nshow TextBox1\n");
+        Assert.Contains("message: Please enter a number\n", output);
+        Assert.Contains("TextBox1: \n", output);
     }
 
     [Theory]

@@ -1,7 +1,8 @@
 // Test hook of the replacement library: when SB_SCRIPT names a file, its lines are carried out against the
 // window on a thread of their own, as a person would use it (clicks go through the controls' own events).
 // Lines: wait MS | waitfor CAPTION | click CAPTION | clickname NAME | mouse X Y [right] | key NAME |
-//        text N TEXT (N-th text box) | set NAME VALUE (check box, radio button clicked, combo box index, text box) | ok | close
+//        text N TEXT (N-th text box) | set NAME VALUE (check box, radio button clicked, combo box index, text box) |
+//        show NAME (a control's text to standard output) | ok (the message's text to standard output) | close
 using System;
 using System.IO;
 using System.Linq;
@@ -127,11 +128,18 @@ namespace Microsoft.SmallBasic.Library
                     case "ok":
                         {
                             var until = DateTime.UtcNow.AddSeconds(30);
-                            while (MessageWindow.Open == null && DateTime.UtcNow < until) Thread.Sleep(100);
-                            var f = MessageWindow.Open;
-                            if (f == null) Fail("no message");
+                            Form f;
+                            while (((f = MessageWindow.Open) == null || !f.IsHandleCreated) && DateTime.UtcNow < until) Thread.Sleep(100);
+                            if (f == null || !f.IsHandleCreated) Fail("no message");
+                            Console.WriteLine("message: " + (string)f.Invoke(new Func<string>(() => f.Controls[0].Text)));
                             f.Invoke(new Action(() => f.Close()));
                             Idle();
+                            break;
+                        }
+                    case "show":
+                        {
+                            var it = WaitFor(i => string.Equals(i.Name, arg, StringComparison.OrdinalIgnoreCase), arg);
+                            Console.WriteLine(arg + ": " + Host.UI(() => it.Control.Text));
                             break;
                         }
                     case "close":

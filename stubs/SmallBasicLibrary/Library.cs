@@ -15,10 +15,11 @@ namespace Microsoft.SmallBasic.Library.Internal
     {
         public static void BeginProgram() => Host.Begin();
 
-        /// <summary>Returns when the window is closed (at once when there is none).</summary>
+        /// <summary>Returns at once when there is no window; with one, the window's thread ends the process when it is
+        /// closed, so the two threads never race each other out of it.</summary>
         public static void EndProgram()
         {
-            if (Host.HasWindow) Host.Closed.WaitOne();
+            if (Host.HasWindow) Thread.Sleep(Timeout.Infinite);
         }
     }
 }
@@ -204,9 +205,12 @@ namespace Microsoft.SmallBasic.Library
 
         public static void Delay(Primitive milliSeconds) => Thread.Sleep(System.Math.Max(0, (int)milliSeconds.Number));
 
+        /// <summary>Ends the process; with a window, from the window's thread, so that it is not ended in the middle of
+        /// painting (Mono aborts when it is).</summary>
         public static void End()
         {
             Console.Out.Flush();
+            if (Host.HasWindow) Host.UI(() => Environment.Exit(0));
             Environment.Exit(0);
         }
     }
