@@ -5,10 +5,11 @@ using Xunit;
 public class UnitConverterTests
 {
     // The window's controls by the order the program makes them: ComboBox1 the type, 2 the unit from, 3 the unit to;
-    // TextBox1 the value, TextBox2 the result. Each choice waits for its handler, as a person would before the next.
+    // TextBox1 the value, TextBox2 the result. The script begins once the handlers are set; each choice waits for its
+    // handler, as a person would before the next.
     private static string Run(string script)
     {
-        var r = Harness.Run("015_part", "unitconverter", Harness.NewDrives(), script + "close\n", 60000);
+        var r = Harness.Run("015_part", "unitconverter", Harness.NewDrives(), "ready\n" + script + "close\n", 60000);
         Assert.False(r.TimedOut, r.Output);
         return r.Output;
     }

@@ -2,7 +2,8 @@
 // window on a thread of their own, as a person would use it (clicks go through the controls' own events).
 // Lines: wait MS | waitfor CAPTION | click CAPTION | clickname NAME | mouse X Y [right] | key NAME |
 //        text N TEXT (N-th text box) | set NAME VALUE (check box, radio button clicked, combo box index, text box) |
-//        show NAME (a control's text to standard output) | ok (the message's text to standard output) | close
+//        ready (the program's start has ended: its handlers are set) | show NAME (a control's text to standard output) |
+//        ok (the message's text to standard output) | close
 using System;
 using System.IO;
 using System.Linq;
@@ -52,7 +53,10 @@ namespace Microsoft.SmallBasic.Library
         {
             Thread.Sleep(200);
             var until = DateTime.UtcNow.AddSeconds(30);
-            while (Host.PendingEvents > 0 && MessageWindow.Open == null && DateTime.UtcNow < until) Thread.Sleep(50);
+            // A handler that is still running after 2 s waits for something of the script (a dialog to be answered).
+            var handled = DateTime.UtcNow.AddSeconds(2);
+            while ((Host.PendingEvents > 0 || (Host.Handling && DateTime.UtcNow < handled)) && MessageWindow.Open == null && DateTime.UtcNow < until)
+                Thread.Sleep(50);
             Thread.Sleep(200);
         }
 
@@ -134,6 +138,13 @@ namespace Microsoft.SmallBasic.Library
                             Console.WriteLine("message: " + (string)f.Invoke(new Func<string>(() => f.Controls[0].Text)));
                             f.Invoke(new Action(() => f.Close()));
                             Idle();
+                            break;
+                        }
+                    case "ready":
+                        {
+                            var until = DateTime.UtcNow.AddSeconds(30);
+                            while (!Host.MainEnded && DateTime.UtcNow < until) Thread.Sleep(100);
+                            if (!Host.MainEnded) Fail("the program's start did not end");
                             break;
                         }
                     case "show":

@@ -19,6 +19,7 @@ namespace Microsoft.SmallBasic.Library.Internal
         /// closed, so the two threads never race each other out of it.</summary>
         public static void EndProgram()
         {
+            Host.MainEnded = true;
             if (Host.HasWindow) Thread.Sleep(Timeout.Infinite);
         }
     }
