@@ -39,16 +39,22 @@ public class BiedenAuctionTests
             Write("spelgegevens/" + names[s] + "punten1.txt", hands.Select(h => (object)h.Where(c => (c - 1) / 13 == s).Sum(Hcp)).ToArray());
     }
 
+    /// <summary>New drives with deal 1: North 15 points, 3-3-4-3 (1SA), East a pass, South the given hand, West the rest.</summary>
+    private static string NewDeal(int[] south)
+    {
+        string drives = Harness.NewDrives();
+        var north = Hand("AK2", "KQ3", "Q432", "J32");
+        var east = Hand("T987", "J98", "AJ9", "K87");
+        var west = Enumerable.Range(1, 52).Except(north).Except(east).Except(south).ToArray();
+        WriteDeal(Harness.DataDir(drives), new[] { north, east, south, west });
+        return drives;
+    }
+
     [Fact]
     public void ComputerBidsOneNoTrumpThreeNoTrumpAndHandsTheContractToSans()
     {
-        string drives = Harness.NewDrives();
+        string drives = NewDeal(Hand("QJ3", "A54", "K65", "Q654"));   // South 12 points, no four-card major: 3SA
         string data = Harness.DataDir(drives);
-        var north = Hand("AK2", "KQ3", "Q432", "J32");       // 15 points, 3-3-4-3: 1SA
-        var east = Hand("T987", "J98", "AJ9", "K87");
-        var south = Hand("QJ3", "A54", "K65", "Q654");       // 12 points, no four-card major: 3SA
-        var west = Enumerable.Range(1, 52).Except(north).Except(east).Except(south).ToArray();
-        WriteDeal(data, new[] { north, east, south, west });
 
         var r = Harness.Run(Folder, Asm, drives, null, 60000);
         // Mono's Windows Forms now and then fails a repaint (GDI+ InvalidParameter) and the window ends the program
@@ -76,13 +82,8 @@ public class BiedenAuctionTests
     [Fact]
     public void BiddingBoxRefusesAnInsufficientBidAndAWrongDouble()
     {
-        string drives = Harness.NewDrives();
+        string drives = NewDeal(Hand("QJ3", "A5432", "K65", "Q6"));
         string data = Harness.DataDir(drives);
-        var north = Hand("AK2", "KQ3", "Q432", "J32");       // 1SA, as above
-        var east = Hand("T987", "J98", "AJ9", "K87");
-        var south = Hand("QJ3", "A5432", "K65", "Q6");
-        var west = Enumerable.Range(1, 52).Except(north).Except(east).Except(south).ToArray();
-        WriteDeal(data, new[] { north, east, south, west });
         File.WriteAllText(Path.Combine(data, "wiespeelt.txt"), "Jan\n");   // South is the person, after the computer's series
         File.WriteAllText(Path.Combine(data, "spelnummer.txt"), "16\n");
         File.WriteAllText(Path.Combine(data, "speler", "spelnummer.txt"), "0\n");

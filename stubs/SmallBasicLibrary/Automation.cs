@@ -28,6 +28,14 @@ namespace Microsoft.SmallBasic.Library
             Environment.Exit(3);
         }
 
+        /// <summary>Waits up to 30 s for the condition; tells whether it came true.</summary>
+        private static bool Until(Func<bool> done)
+        {
+            var until = DateTime.UtcNow.AddSeconds(30);
+            while (!done() && DateTime.UtcNow < until) Thread.Sleep(100);
+            return done();
+        }
+
         private static Item WaitFor(Func<Item, bool> match, string what)
         {
             var until = DateTime.UtcNow.AddSeconds(30);
@@ -131,22 +139,16 @@ namespace Microsoft.SmallBasic.Library
                         }
                     case "ok":
                         {
-                            var until = DateTime.UtcNow.AddSeconds(30);
-                            Form f;
-                            while (((f = MessageWindow.Open) == null || !f.IsHandleCreated) && DateTime.UtcNow < until) Thread.Sleep(100);
-                            if (f == null || !f.IsHandleCreated) Fail("no message");
+                            Form f = null;
+                            if (!Until(() => (f = MessageWindow.Open) != null && f.IsHandleCreated)) Fail("no message");
                             Console.WriteLine("message: " + (string)f.Invoke(new Func<string>(() => f.Controls[0].Text)));
                             f.Invoke(new Action(() => f.Close()));
                             Idle();
                             break;
                         }
                     case "ready":
-                        {
-                            var until = DateTime.UtcNow.AddSeconds(30);
-                            while (!Host.MainEnded && DateTime.UtcNow < until) Thread.Sleep(100);
-                            if (!Host.MainEnded) Fail("the program's start did not end");
-                            break;
-                        }
+                        if (!Until(() => Host.MainEnded)) Fail("the program's start did not end");
+                        break;
                     case "show":
                         {
                             var it = WaitFor(i => string.Equals(i.Name, arg, StringComparison.OrdinalIgnoreCase), arg);
