@@ -47,7 +47,7 @@ namespace FC
                     it.Control.Name = it.Name;
                     it.Control.Location = new Point((int)it.X, (int)it.Y);
                     Host.Form.Canvas.Controls.Add(it.Control);
-                    it.Control.BringToFront();
+                    Host.Stack(it);
                 });
             Redraw();
             return it.Name;

@@ -147,8 +147,10 @@ namespace Microsoft.SmallBasic.Library
             Host.UI(() =>
             {
                 var f = new Form { Text = title, StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12) };
-                var label = new Label { Text = text, AutoSize = true, MaximumSize = new Size(500, 0), Location = new Point(12, 12) };
-                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(12, 24 + label.PreferredHeight) };
+                // Measured with the wrapping it is drawn with: a label's own measure under Mono misses a wrapped line.
+                var label = new Label { Text = text, Location = new Point(12, 12) };
+                label.Size = TextRenderer.MeasureText(text, label.Font, new Size(500, 0), TextFormatFlags.WordBreak);
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(12, 24 + label.Height) };
                 f.Controls.Add(label); f.Controls.Add(ok); f.AcceptButton = ok;
                 Open = f;
                 try { f.ShowDialog(Host.Form); } finally { Open = null; f.Dispose(); Input.LeftDown = Input.RightDown = false; }
