@@ -50,18 +50,25 @@ public class BiedenAuctionTests
         return drives;
     }
 
+    /// <summary>Runs bieden.exe, whose computer seats bid, until it hands the contract on.</summary>
+    private static void RunToTheHandOff(string drives)
+    {
+        string handedOn = Path.Combine(Harness.DataDir(drives), "spelgegevens.txt");
+        var r = Harness.Run(Folder, Asm, drives, null, 60000);
+        // Mono's Windows Forms now and then fails a repaint (GDI+ InvalidParameter) and the window ends the program
+        // before the auction is over; such a run says nothing about the bidding, so it is run once more.
+        if (!File.Exists(handedOn) && r.Output.Contains("GDI+"))
+            r = Harness.Run(Folder, Asm, drives, null, 60000);
+        Assert.False(r.TimedOut, r.Output);
+    }
+
     [Fact]
     public void ComputerBidsOneNoTrumpThreeNoTrumpAndHandsTheContractToSans()
     {
         string drives = NewDeal(Hand("QJ3", "A54", "K65", "Q654"));   // South 12 points, no four-card major: 3SA
         string data = Harness.DataDir(drives);
 
-        var r = Harness.Run(Folder, Asm, drives, null, 60000);
-        // Mono's Windows Forms now and then fails a repaint (GDI+ InvalidParameter) and the window ends the program
-        // before the auction is over; such a run says nothing about the bidding, so it is run once more.
-        if (!File.Exists(Path.Combine(data, "spelgegevens.txt")) && r.Output.Contains("GDI+"))
-            r = Harness.Run(Folder, Asm, drives, null, 60000);
-        Assert.False(r.TimedOut, r.Output);
+        RunToTheHandOff(drives);
 
         var contract = File.ReadAllLines(Path.Combine(data, "spelgegevens.txt"));
         Assert.Equal(44, contract.Length);
@@ -77,6 +84,23 @@ public class BiedenAuctionTests
         Assert.Equal("2", File.ReadAllLines(Path.Combine(data, "computer", "bieding.txt"))[0]);
         Assert.Equal(new[] { "-", "Pas" }, File.ReadAllLines(Path.Combine(data, "computer", "westspel1.txt")));
         Assert.Equal("1", File.ReadAllText(Path.Combine(data, "spelnummer.txt")).Trim());
+    }
+
+    [Fact]
+    public void ReplayOfTheComputersAuctionLeavesItsDealCounter()
+    {
+        string drives = NewDeal(Hand("QJ3", "A54", "K65", "Q654"));
+        string data = Harness.DataDir(drives);
+        // The person played deal 1 of the computer's whole series and asked "zo speelde de computer".
+        File.WriteAllText(Path.Combine(data, "wiespeelt.txt"), "Jan\n");
+        File.WriteAllText(Path.Combine(data, "spelnummer.txt"), "16\n");
+        File.WriteAllText(Path.Combine(data, "opnieuw.txt"), "ja\n0\ncomputer\n1\n1\n");
+
+        RunToTheHandOff(drives);
+
+        var contract = File.ReadAllLines(Path.Combine(data, "spelgegevens.txt"));
+        Assert.Equal(new[] { "1", "computer" }, new[] { contract[0], contract[43] });
+        Assert.Equal("16", File.ReadAllText(Path.Combine(data, "spelnummer.txt")).Trim());
     }
 
     [Fact]

@@ -147,6 +147,19 @@ public class BiedregelsTests
     }
 
     [Fact]
+    public void Speler1inkleurzwakBidsFiveClubsOverPartnersSplinter()
+    {
+        NewAuction();
+        Hand(3, "K2.Q3.J2.AQ98765");                           // 12, a club fit
+        Call(3, 1, "1♣");
+        Pass(4);
+        Call(1, 17, "4♦");
+        Set("conventie", 1, "splinter");                      // as partner1inkleur records a splinter
+        Set("fit", 3, 1);
+        Assert.Equal("5♣", Bid("speler1inkleurzwak"));
+    }
+
+    [Fact]
     public void Speler1saAnswersStaymanAndTransfers()
     {
         NewAuction();

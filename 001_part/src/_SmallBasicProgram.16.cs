@@ -437,7 +437,7 @@ internal sealed partial class _SmallBasicProgram
 		Microsoft.SmallBasic.Library.File.WriteLine("C:\\sparringpartner\\spelgegevens.txt", 44, naam);
 		// WriteContents replaces the whole file, so the deal-number file holds only spelnummer
 		// after this step.
-		if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(naam == "computer"))
+		if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(naam == "computer", opnieuw != "ja")))
 		{
 			Microsoft.SmallBasic.Library.File.WriteContents("c:\\sparringpartner\\spelnummer.txt", spelnummer);
 		}

@@ -393,7 +393,7 @@ internal sealed partial class _SmallBasicProgram
 								}
 								inf = "548";
 							}
-							else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Primitive.GetArrayValue(fit, speler) == 1d, Primitive.GetArrayValue(conv, partner) == "splinter"), biedhoogte < 21d))) {
+							else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Primitive.GetArrayValue(fit, speler) == 1d, Primitive.GetArrayValue(conventie, partner) == "splinter"), biedhoogte < 21d))) {
 								bod = "5♣";
 								biedhoogte = 21d;
 								bieding = Primitive.SetArrayValue(21d, bieding, speler);
