@@ -4,7 +4,6 @@
 // knot size, gaps, rows), Button6 Uložit, Button7 Načíst, Button8 Exportovat; the dialogs answer to DialogText and DialogOK.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -50,15 +49,7 @@ public class BavlnkovacTests : IDisposable
     private static void EndRestarted(string dir)
     {
         System.Threading.Thread.Sleep(1000);
-        string exe = Path.Combine(dir, "bavlnkovac.exe");
-        foreach (var p in Process.GetProcesses())
-        {
-            try
-            {
-                if (File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Contains(exe)) p.Kill();
-            }
-            catch (Exception) { }
-        }
+        Harness.EndStarted(Path.Combine(dir, "bavlnkovac.exe"));
     }
 
     /// <summary>A line of a .bavlnka file: a Small Basic array "key=value;...".</summary>

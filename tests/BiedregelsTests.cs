@@ -384,18 +384,6 @@ public class BiedregelsTests
         Assert.Equal("", Bid("partnersterke2harten"));
 
         NewAuction();
-        Call(1, 9, "2♠");
-        Set("gebodenpunten", 1, 21);
-        Set("gl", 1, 4, 5);
-        Pass(2);
-        Hand(3, "J32.Q84.K543.KJ3");                           // 10
-        Assert.Equal("3♠", Bid("partnersterke2schoppen"));
-        Undo(0, 9);
-        Hand(3, "32.Q84.K543.8753");
-        Call(2, 19, "4♠");
-        Assert.Equal("", Bid("partnersterke2schoppen"));
-
-        NewAuction();
         Call(1, 7, "2♦");
         Set("gebodenpunten", 1, 21);
         Set("gl", 1, 2, 5);

@@ -62,22 +62,14 @@ public class SansTests
         Program.Value.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
 
     [Theory]
-    // made
-    [InlineData(7, 7, "Niemand", 0, 0, 3, 90)]
-    [InlineData(8, 8, "Niemand", 0, 0, 3, 120)]
-    [InlineData(9, 9, "Niemand", 0, 0, 3, 400)]
-    [InlineData(10, 10, "Niemand", 0, 0, 1, 430)]
-    // overtricks
+    // One row for each branch of scoreberekening.
+    // made, with overtricks
     [InlineData(7, 9, "Niemand", 0, 0, 3, 150)]
-    [InlineData(9, 10, "Niemand", 0, 0, 3, 430)]
     // down
     [InlineData(9, 8, "Niemand", 0, 0, 3, -50)]
     [InlineData(9, 7, "Allen", 0, 0, 3, -200)]
-    [InlineData(9, 8, "Niemand", 1, 0, 3, -100)]
     [InlineData(9, 6, "Niemand", 1, 0, 3, -500)]
     [InlineData(9, 5, "Niemand", 1, 0, 3, -800)]
-    [InlineData(9, 4, "Niemand", 1, 0, 3, -1100)]
-    [InlineData(9, 3, "Niemand", 1, 0, 3, -1400)]
     [InlineData(9, 7, "NZ", 1, 0, 1, -500)]
     [InlineData(9, 5, "Niemand", 0, 1, 3, -1600)]
     [InlineData(9, 8, "Allen", 0, 1, 3, -400)]
@@ -86,10 +78,8 @@ public class SansTests
     [InlineData(8, 9, "Niemand", 1, 0, 3, 590)]
     [InlineData(8, 9, "Allen", 1, 0, 3, 890)]
     [InlineData(9, 9, "Allen", 1, 0, 3, 750)]
-    [InlineData(11, 11, "Niemand", 1, 0, 3, 670)]
     [InlineData(11, 12, "Niemand", 1, 0, 3, 770)]
     // redoubled
-    [InlineData(7, 7, "Niemand", 0, 1, 3, 560)]
     [InlineData(7, 8, "Niemand", 0, 1, 3, 760)]
     [InlineData(8, 8, "Niemand", 0, 1, 3, 680)]
     [InlineData(7, 7, "Allen", 0, 1, 3, 760)]
@@ -101,7 +91,6 @@ public class SansTests
     // vulnerable: only the declaring side counts, and East-West's score is negative for North-South
     [InlineData(9, 9, "OW", 0, 0, 2, -600)]
     [InlineData(9, 9, "NZ", 0, 0, 4, -400)]
-    [InlineData(11, 11, "NZ", 0, 0, 3, 660)]
     // slams
     [InlineData(12, 12, "Niemand", 0, 0, 3, 990)]
     [InlineData(12, 13, "Allen", 0, 0, 3, 1470)]

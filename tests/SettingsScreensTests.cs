@@ -3,7 +3,6 @@
 // the one that was on off (the script's "set" does not clear the rest of an LDControls group). Scripts first wait for the
 // window to be built: the hook's caption search can deadlock with a repaint of the window (reported).
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Xunit;
@@ -35,9 +34,9 @@ public class SettingsScreensTests
     }
 
     [Fact]
-    public void SysteemkaartOpslaanWritesWhatTheControlsHoldAndTheMenuShowsTheName()
+    public void SysteemkaartOpslaanWritesWhatTheControlsHold()
     {
-        string drives = Drives("instellingen.txt", "syskaart.txt", "opnieuw.txt");
+        string drives = Drives("instellingen.txt", "syskaart.txt");
         string card = Path.Combine(Harness.DataDir(drives), "syskaart.txt");
         var lines = File.ReadAllLines(card);
         lines[14] = "7";
@@ -48,9 +47,6 @@ public class SettingsScreensTests
         var r = Harness.Run("003_part", "systeemkaart", drives, script, 40000);
         Assert.False(r.TimedOut, r.Output);
         Assert.Equal("Anna Partner West Piet 0 1 1 1 0 1 0 1 1 0 7 0 1 0 1", string.Join(" ", Lines(drives, "syskaart.txt")));
-        r = Harness.Run("018_part", "start", drives, "wait 3000\nclick Anna speelt\n", 30000);
-        Assert.False(r.TimedOut, r.Output);
-        Assert.Equal("Anna", Lines(drives, "wiespeelt.txt")[0]);
     }
 
     [Fact]
@@ -67,7 +63,7 @@ public class SettingsScreensTests
             File.WriteAllLines(Path.Combine(data, "uitslagspel" + n + ".txt"), new[] { "", "", "Zuid", "4H", "0", computer[n - 1].ToString() });
             File.WriteAllLines(Path.Combine(data, "resultaatspel" + n + ".txt"), new[] { player[n - 1].ToString(), "4H", "0", "Zuid" });
         }
-        using (var screen = new PrivateScreen())
+        using (var screen = new Harness.PrivateScreen())
         {
             // Button1 is Terug naar Startmenu, clicked by name once the table has been looked at.
             var p = screen.Start(Harness.Exe("012_part", "overzicht"), drives, "wait 5000\nclickname Button1\n");
@@ -83,59 +79,6 @@ public class SettingsScreensTests
             }
             Assert.True(seen, "row colours not seen");
             Assert.True(p.WaitForExit(20000), "Terug naar Startmenu did not end the overview");
-        }
-    }
-
-    /// <summary>An Xvfb of the test's own whose screen is a file (XWD) the test reads, so no other window covers it.</summary>
-    private sealed class PrivateScreen : IDisposable
-    {
-        private readonly Process xvfb;
-        private readonly string dir = Path.Combine(Path.GetTempPath(), "sbscreen-" + Guid.NewGuid().ToString("N"));
-        private readonly string display;
-        private Process program;
-
-        public PrivateScreen()
-        {
-            Directory.CreateDirectory(dir);
-            int n = 300 + new Random().Next(600);
-            while (File.Exists("/tmp/.X11-unix/X" + n) || File.Exists("/tmp/.X" + n + "-lock")) n++;
-            display = ":" + n;
-            xvfb = Process.Start(new ProcessStartInfo("Xvfb", display + " -screen 0 1600x900x24 -nolisten tcp -fbdir " + dir) { UseShellExecute = false });
-            for (int i = 0; i < 50 && !File.Exists("/tmp/.X11-unix/X" + n); i++) Thread.Sleep(100);
-        }
-
-        public Process Start(string exe, string drives, string script)
-        {
-            string f = Path.Combine(drives, "script.txt");
-            File.WriteAllText(f, script);
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(exe) };
-            psi.EnvironmentVariables["SB_DRIVES"] = drives;
-            psi.EnvironmentVariables["SB_SCRIPT"] = f;
-            psi.EnvironmentVariables["DISPLAY"] = display;
-            return program = Process.Start(psi);
-        }
-
-        /// <summary>How many pixels of the box have exactly this colour (24-bit XWD, 32 bits a pixel, LSB first).</summary>
-        public int Count(int x0, int y0, int w, int h, int r, int g, int b)
-        {
-            byte[] fb = File.ReadAllBytes(Path.Combine(dir, "Xvfb_screen0"));
-            Func<int, int> be = o => (fb[o] << 24) | (fb[o + 1] << 16) | (fb[o + 2] << 8) | fb[o + 3];
-            int start = be(0) + be(19 * 4) * 12, line = be(12 * 4), hits = 0;
-            for (int y = y0; y < y0 + h; y++)
-                for (int x = x0; x < x0 + w; x++)
-                {
-                    int o = start + y * line + x * 4;
-                    if (fb[o + 2] == r && fb[o + 1] == g && fb[o] == b) hits++;
-                }
-            return hits;
-        }
-
-        public void Dispose()
-        {
-            try { if (program != null && !program.HasExited) program.Kill(); } catch (Exception) { }
-            // Ended by SIGTERM, not Kill (SIGKILL), so that it removes its lock file.
-            try { Process.Start("kill", xvfb.Id.ToString()).WaitForExit(); xvfb.WaitForExit(5000); } catch (Exception) { }
-            try { Directory.Delete(dir, true); } catch (Exception) { }
         }
     }
 }

@@ -43,4 +43,31 @@ public class StartupTests
         Assert.True(File.Exists(Path.Combine(data, "instellingen.txt")));
         Assert.True(File.Exists(Path.Combine(data, "speelkaarten1", "kaart[1].png")));
     }
+
+    [Fact]
+    public void IntroCleansUpAndStartsTheMenu()
+    {
+        string drives = Harness.NewDrives();
+        string data = Harness.DataDir(drives);
+        Harness.LayOut(drives, "007_MicrosoftSmallBasic", "011_part", "018_part");
+        File.WriteAllText(Path.Combine(data, "kaart[5].png"), "");
+        bool menu = false;
+        var r = Harness.Run(Harness.StartInfo(Path.Combine(data, "intro.exe"), drives), 30000,
+            afterExit: () => menu = Harness.EndStarted(Path.Combine(data, "start.exe")));
+        Assert.False(r.TimedOut, r.Output);
+        Assert.False(File.Exists(Path.Combine(data, "kaart[5].png")));
+        Assert.True(menu, "start.exe was not started");
+    }
+
+    [Fact]
+    public void HandleidingGoesBackToTheMenu()
+    {
+        string drives = Harness.NewDrives();
+        Harness.LayOut(drives, "018_part");
+        bool menu = false;
+        var r = Harness.Run(Harness.StartInfo(Harness.Exe("010_part", "handleiding"), drives, "ready\nclick Terug naar Startscherm\n"), 30000,
+            afterExit: () => menu = Harness.EndStarted(Path.Combine(Harness.DataDir(drives), "start.exe")));
+        Assert.False(r.TimedOut, r.Output);
+        Assert.True(menu, "start.exe was not started");
+    }
 }
