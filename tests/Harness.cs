@@ -1,4 +1,5 @@
-// Helpers of the tests: a temporary drive folder, the built programs, and running one from its start.
+// Helpers of the tests: a temporary drive folder, the built programs (also laid out there), running one from its start,
+// ending what it started, and a screen of a test's own.
 using System;
 using System.Diagnostics;
 using System.IO;

@@ -16,8 +16,11 @@ public class TabletExampleTests
             // The window (260 x 150) stands at 10, 10; below its buttons there is only background.
             Func<int, int, int, bool> background = (r, g, b) =>
             {
-                for (int i = 0; i < 200 && !p.HasExited; i++, Thread.Sleep(100))
+                for (int i = 0; i < 200 && !p.HasExited; i++)
+                {
                     if (screen.Count(20, 135, 240, 20, r, g, b) > 4000) return true;
+                    Thread.Sleep(100);
+                }
                 return false;
             };
             Assert.True(background(255, 0, 0), "no red background");
