@@ -147,9 +147,10 @@ namespace Microsoft.SmallBasic.Library
             Host.UI(() =>
             {
                 var f = new Form { Text = title, StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12) };
-                // Measured with the wrapping it is drawn with: a label's own measure under Mono misses a wrapped line.
+                // The label's own measure at the width it wraps to: it holds every line and all that the last one draws below
+                // its measure (an underscore); under Mono the AutoSize measure misses a wrapped line.
                 var label = new Label { Text = text, Location = new Point(12, 12) };
-                label.Size = TextRenderer.MeasureText(text, label.Font, new Size(500, 0), TextFormatFlags.WordBreak);
+                label.Size = label.GetPreferredSize(new Size(500, 0));
                 var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(12, 24 + label.Height) };
                 f.Controls.Add(label); f.Controls.Add(ok); f.AcceptButton = ok;
                 Open = f;
