@@ -32,26 +32,24 @@ namespace Microsoft.SmallBasic.Library
         private static bool Until(Func<bool> done)
         {
             var until = DateTime.UtcNow.AddSeconds(30);
-            while (!done() && DateTime.UtcNow < until) Thread.Sleep(100);
-            return done();
+            bool came;
+            while (!(came = done()) && DateTime.UtcNow < until) Thread.Sleep(100);
+            return came;
         }
 
         private static Item WaitFor(Func<Item, bool> match, string what)
         {
-            var until = DateTime.UtcNow.AddSeconds(30);
-            while (DateTime.UtcNow < until)
+            Item hit = null;
+            bool found = Until(() =>
             {
-                if (Host.HasWindow)
-                {
-                    Item[] items;
-                    lock (Host.Gate) items = Host.Items.Where(i => i.Control != null).ToArray();
-                    var hit = items.LastOrDefault(match);
-                    if (hit != null && Host.UI(() => hit.Control.Visible)) return hit;
-                }
-                Thread.Sleep(100);
-            }
-            Fail("not found: " + what);
-            return null;
+                if (!Host.HasWindow) return false;
+                Item[] items;
+                lock (Host.Gate) items = Host.Items.Where(i => i.Control != null).ToArray();
+                hit = items.LastOrDefault(match);
+                return hit != null && Host.UI(() => hit.Control.Visible);
+            });
+            if (!found) Fail("not found: " + what);
+            return hit;
         }
 
         private static Item Caption(string caption) =>
