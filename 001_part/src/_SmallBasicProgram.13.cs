@@ -716,7 +716,7 @@ internal sealed partial class _SmallBasicProgram
 				_SmallBasicProgram.inf = "2602";
 			}
 			else
-			if (Primitive.ConvertToBoolean(Primitive.op_Or(Primitive.op_Or(_SmallBasicProgram.biedhoogte < 15.0, _SmallBasicProgram.biedhoogte == 16.0), _SmallBasicProgram.biedhoogte == 17.0)))
+			if (Primitive.ConvertToBoolean(_SmallBasicProgram.biedhoogte < 15.0))
 			{
 				_SmallBasicProgram.bod = "3SA";
 				_SmallBasicProgram.biedhoogte = 15.0;
