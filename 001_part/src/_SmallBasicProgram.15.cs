@@ -484,9 +484,7 @@ internal sealed partial class _SmallBasicProgram
                     {
                         if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Primitive.op_And(gl[links][i] == 0, gl[rechts][i] == 0), gl[partner][i] == 0), gl[speler][i] == 0)))
                         {
-                            // In this branch, suits no one has shown are recorded as five cards,
-                            // not four.
-                            gl = Primitive.SetArrayValue(Primitive.SetArrayValue(5, gl[speler], i), gl, speler);
+                            gl = Primitive.SetArrayValue(Primitive.SetArrayValue(4, gl[speler], i), gl, speler);
                         } // if
                     } // for
                     inf = "2948";
