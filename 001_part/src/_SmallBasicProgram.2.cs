@@ -161,7 +161,7 @@ sealed partial class _SmallBasicProgram
         Program.End();
       }
     }
-    if (naam != "computer")
+    if (naam != "computer" && opnieuw != "ja")
     {
       spelnummer = File.ReadLine("c:\\sparringpartner\\speler\\spelnummer.txt", 1);
       spelnummer = spelnummer + 1;
