@@ -45,8 +45,7 @@ internal sealed partial class _SmallBasicProgram
                 opwaarderen = Primitive.SetArrayValue(Primitive.GetArrayValue(opwaarderen, speler) + (Microsoft.SmallBasic.Library.Primitive)2d, opwaarderen, speler);
             }
             // Only the upgrades counted so far go into punten. The long-suit bonus below is added
-            // to opwaarderen afterwards, so it is not in punten now but is subtracted at the next
-            // revaluation.
+            // to opwaarderen and to punten together, so the next revaluation takes it back out.
             punten = Primitive.SetArrayValue(Primitive.GetArrayValue(punten, speler) + Primitive.GetArrayValue(opwaarderen, speler), punten, speler);
             for (i = (Microsoft.SmallBasic.Library.Primitive)1d;
                 Primitive.ConvertToBoolean(i <= (Microsoft.SmallBasic.Library.Primitive)4d);
@@ -55,6 +54,7 @@ internal sealed partial class _SmallBasicProgram
                 // suits add 4.
                 if (Primitive.ConvertToBoolean(Primitive.op_And((Primitive.GetArrayValue(Primitive.GetArrayValue(kracht, speler), i) > (Microsoft.SmallBasic.Library.Primitive)8d), (Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), i) > (Microsoft.SmallBasic.Library.Primitive)6d)))) {
                     opwaarderen = Primitive.SetArrayValue(Primitive.GetArrayValue(opwaarderen, speler) + (Microsoft.SmallBasic.Library.Primitive)2d, opwaarderen, speler);
+                    punten = Primitive.SetArrayValue(Primitive.GetArrayValue(punten, speler) + (Microsoft.SmallBasic.Library.Primitive)2d, punten, speler);
                 }
             }
             // Seats are numbered 1 to 4 in turn. rechts is the previous seat, links the next one
