@@ -255,7 +255,7 @@ internal sealed partial class _SmallBasicProgram
 								inf = "527";
 								return;
 							}
-							else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Math.Remainder(Primitive.GetArrayValue(bieding, speler), 5d) == 4d, biedhoogte < 9d), Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), 4d) > 4d))) {
+							else if (Primitive.ConvertToBoolean(Primitive.op_And(Primitive.op_And(Primitive.op_And(Math.Remainder(Primitive.GetArrayValue(bieding, speler), 5d) == 4d, biedhoogte < 9d), Primitive.GetArrayValue(Primitive.GetArrayValue(lengte, speler), 4d) > 4d), Primitive.GetArrayValue(punten, speler) + Primitive.GetArrayValue(opwaarderen, speler) < 16d))) {
 								bod = "2♠";
 								biedhoogte = 9d;
 								bieding = Primitive.SetArrayValue(9d, bieding, speler);
