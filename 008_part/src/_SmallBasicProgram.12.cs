@@ -43,6 +43,12 @@ internal sealed partial class _SmallBasicProgram
             Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(zoom * (Microsoft.SmallBasic.Library.Primitive)875d, zoom * (Microsoft.SmallBasic.Library.Primitive)170d, (Microsoft.SmallBasic.Library.Primitive)"slag(en) geclaimd");
             Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(zoom * (Microsoft.SmallBasic.Library.Primitive)850d, zoom * (Microsoft.SmallBasic.Library.Primitive)190d, (Microsoft.SmallBasic.Library.Primitive)"nog 1 winnende slag spelen aub");
         }
+        // A click above the first card's band (row 1 starts at 10 + 30) picks nothing, so it must not
+        // set kleur in the blocks below, which would hold the player to that suit.
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= zoom * (Microsoft.SmallBasic.Library.Primitive)10d + zoom * (Microsoft.SmallBasic.Library.Primitive)30d))
+        {
+            return;
+        }
         // Follow blocks: entered with kleur set to the led suit. Only that suit's column is
         // tested, and only while the player still holds the suit. With suit 1 as trump, the
         // columns run left to right: suit 1 (400–490), suit 3 (490–580), suit 4 (580–670), suit 2
@@ -319,8 +325,7 @@ internal sealed partial class _SmallBasicProgram
         {
             // Besides the column, y must lie above the bottom of the suit's last card, 130 + 30 ×
             // lengte, times zoom. With 4 cards at zoom 1 that limit is 250, so a click below the
-            // column leaves kleur at 0. There is no matching top limit: a click above the first
-            // card's band still sets kleur but leaves rang at 0.
+            // column leaves kleur at 0. A click above the first card's band has already returned.
             if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And((x > zoom * (Microsoft.SmallBasic.Library.Primitive)580d), (x < zoom * (Microsoft.SmallBasic.Library.Primitive)670d)), (Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(lengte, speler), (Microsoft.SmallBasic.Library.Primitive)4d) > (Microsoft.SmallBasic.Library.Primitive)0d)), (y < zoom * (Microsoft.SmallBasic.Library.Primitive)130d + zoom * (Microsoft.SmallBasic.Library.Primitive)30d * Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(lengte, speler), (Microsoft.SmallBasic.Library.Primitive)4d)))))
             {
                 kleur = (Microsoft.SmallBasic.Library.Primitive)4d;
@@ -670,9 +675,8 @@ internal sealed partial class _SmallBasicProgram
             // skips suits the player does not hold, including the led suit.
             if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And((x > zoom * (Microsoft.SmallBasic.Library.Primitive)580d), (x < zoom * (Microsoft.SmallBasic.Library.Primitive)670d)), (Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(lengte, speler), (Microsoft.SmallBasic.Library.Primitive)4d) > (Microsoft.SmallBasic.Library.Primitive)0d)), (y < zoom * (Microsoft.SmallBasic.Library.Primitive)130d + zoom * (Microsoft.SmallBasic.Library.Primitive)30d * Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(lengte, speler), (Microsoft.SmallBasic.Library.Primitive)4d)))))
             {
-                // kleur is replaced before the row search, so it stays replaced even if no row
-                // then matches. A click above the first card returns with the new kleur and rang
-                // 0.
+                // kleur is replaced before the row search. A click above the first card has
+                // already returned, so a row matches.
                 kleur = (Microsoft.SmallBasic.Library.Primitive)4d;
                 i = (Microsoft.SmallBasic.Library.Primitive)1d;
                 // Bounded by the suit-4 count, so rang always indexes a held suit-4 card.
