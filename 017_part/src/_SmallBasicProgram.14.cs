@@ -31,6 +31,12 @@ internal sealed partial class _SmallBasicProgram
             GraphicsWindow.DrawText(zoom * 875, zoom * 170, "slag(en) geclaimd");
             GraphicsWindow.DrawText(zoom * 850, zoom * 190, "nog 1 winnende slag spelen aub");
         }
+        // A click above the first band (row 1 starts at 10 + 30) picks nothing, so it must not set
+        // kleur below, which would hold the player to that suit.
+        if (y <= zoom * 10 + zoom * 30)
+        {
+            return;
+        }
         // Column x ranges: suit 4 is 400-490, 3 is 490-585, 2 is 585-670, 1 is 670-750. These
         // tests only refine rang within a suit that is already chosen and still held.
         if (lengte[speler][kleur] > 0 && kleur == 4 && x > zoom * 400 && x < zoom * 490)
@@ -99,9 +105,6 @@ internal sealed partial class _SmallBasicProgram
                     }
                 }
             }
-            // A click above the first band (y at or below 40*zoom) sets kleur but leaves rang 0.
-            // Columns are disjoint, so the later tests cannot overwrite it, and the method returns
-            // at the final check.
             if (kleur > 0 && rang > 0)
             {
                 return;
