@@ -160,6 +160,32 @@ public class BiedregelsTests
     }
 
     [Fact]
+    public void Speler1inkleurzwakJumpsInItsOwnSuitWithSixteen()
+    {
+        NewAuction();
+        Hand(3, "AKQJ832.K2.32.32");                           // 13, and 2 for seven strong spades
+        Set("punten", 3, 15);
+        Set("opwaarderen", 3, 2);
+        Call(3, 4, "1♠");
+        Pass(4);
+        Call(1, 6, "2♣");
+        Pass(2);
+        Assert.Equal("3♠", Bid("speler1inkleurzwak"));
+    }
+
+    [Fact]
+    public void BiedmachineRevaluesAHandToTheSamePoints()
+    {
+        NewAuction();
+        Hand(3, "AKQJ832.K2.32.32");                           // 13, and 2 for seven strong spades
+        var method = Program.Value.GetMethod("biedmachine", BindingFlags.NonPublic | BindingFlags.Static);
+        method.Invoke(null, null);
+        method.Invoke(null, null);
+        Assert.Equal("15", (string)Get("punten")[3]);
+        Assert.Equal("2", (string)Get("opwaarderen")[3]);
+    }
+
+    [Fact]
     public void Speler1saAnswersStaymanAndTransfers()
     {
         NewAuction();
@@ -436,5 +462,19 @@ public class BiedregelsTests
         Call(1, 15, "3SA");
         Set("conventie", 1, "");
         Assert.Equal("", Bid("spelersterke2ruiten"));
+
+        NewAuction();
+        Hand(3, "AK32.AKQ2.AK2.K2");                           // 2♣, then 2SA; East jumps to 4♣
+        Call(3, 6, "2♣");
+        Pass(4);
+        Call(1, 7, "2♦");
+        Pass(2);
+        Set("biedserie", 3, "2♣2SA");
+        Set("bieding", 3, 10);
+        Pass(4);
+        Pass(1);
+        Call(2, 16, "4♣");
+        Assert.Equal("", Bid("speler2klaver"));                // 3SA would be lower
+        Assert.Equal("16", (string)Get("biedhoogte"));
     }
 }
