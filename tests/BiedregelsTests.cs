@@ -1,4 +1,4 @@
-// bieden.exe (001): the bidding rules behind biedmachine (pieces 18 to 24), called on hands set up here.
+// bieden.exe (001): the bidding rules behind biedmachine, called on hands set up here.
 // Per routine one hand where it must make a given call and one where it must leave bod empty.
 using System;
 using System.Linq;

@@ -9,7 +9,7 @@ internal sealed partial class _SmallBasicProgram
 	private static Primitive hulpniveau;
 	private static Primitive hulpstap;
 	/// <summary>
-	/// Suits the bidding rules of pieces 18 to 24 work with: the own suit (opened, overcalled or
+	/// Suits the bidding rules work with: the own suit (opened, overcalled or
 	/// shown), the strain of partner's last bid (0 for SA) and the suit the opponents bid.
 	/// </summary>
 	private static Primitive eigenkleur;
