@@ -26,7 +26,7 @@ internal sealed partial class _SmallBasicProgram {
     /// <summary>
     /// The @ prefix lets the C# keyword int serve as a field name.
     /// </summary>
-    private static Primitive @int;
+    private static Primitive internationaal;
     private static Primitive speltype;
     private static Primitive openkaarten;
     private static Primitive naam;

@@ -32,7 +32,7 @@ sealed partial class _SmallBasicProgram
     muisklikcomputer = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 19);
     vertrc = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 20);
     ned = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 21);
-    @int = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 22);
+    internationaal = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 22);
     // Turns the stored setting into a scale factor. A setting of 0 gives 1.75, 5 gives 1.25, and
     // 10 gives 0.75. Every coordinate and font size below is multiplied by it.
     zoom = -0.1 * zoom + 1.75;
@@ -284,9 +284,9 @@ sealed partial class _SmallBasicProgram
     }
     GraphicsWindow.BrushColor = "yellow";
     GraphicsWindow.FontSize = zoom * 15;
-    // If neither language flag is set, Dutch is chosen. If both are set, @int is tested last and
-    // wins, so type becomes 2.
-    if (ned == 0 && @int == 0)
+    // If neither card-set flag is set, Dutch is chosen. If both are set, internationaal is tested
+    // last and wins, so type becomes 2.
+    if (ned == 0 && internationaal == 0)
     {
       ned = 1;
     }
@@ -294,7 +294,7 @@ sealed partial class _SmallBasicProgram
     {
       type = 1;
     }
-    if (@int == 1)
+    if (internationaal == 1)
     {
       type = 2;
     }

@@ -9,7 +9,7 @@ internal sealed partial class _SmallBasicProgram
 	/// 5 gives the suit (0 for SA). On a match it sets bod, biedhoogte, bieding[speler] and a
 	/// unique inf reason code, and records what the bid shows in gl and gebodenpunten.
 	/// </summary>
-	internal static void @partner1inkleurvervolg()
+	internal static void partner1inkleurvervolg()
 	{
 		// Partner's 1SA is still the current bid and this hand is under 10 points with no fit. bod
 		// stays empty and no later rule is tried.

@@ -52,7 +52,7 @@ internal sealed partial class _SmallBasicProgram {
 	/// The @ prefix is needed because int is a reserved C# keyword. It does not change the name
 	/// itself, which stays int.
 	/// </summary>
-	private static Primitive @int;
+	private static Primitive internationaal;
 	private static Primitive tijds;
 	private static Primitive tijdc;
 	private static Primitive terugnaarslag1;

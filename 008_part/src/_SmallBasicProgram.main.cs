@@ -87,7 +87,7 @@ internal sealed partial class _SmallBasicProgram {
         muisklikcomputer = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 19);
         vertrc = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 20);
         ned = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 21);
-        @int = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 22);
+        internationaal = File.ReadLine("c:\\Sparringpartner\\instellingen.txt", 22);
         // The same scale as bieden.exe: setting 5 gives 1.25, setting 10 gives 0.75.
         zoom = -0.1 * zoom + 1.75;
         // The pause after a trick for a person: 1, 2 or 5 seconds, as chosen on lines 8 to 10.
@@ -243,7 +243,7 @@ internal sealed partial class _SmallBasicProgram {
         }
         // If neither card set is chosen the Dutch one is used; the international one wins a tie.
         a = 1;
-        if (Primitive.ConvertToBoolean(@int == 1)) {
+        if (Primitive.ConvertToBoolean(internationaal == 1)) {
             a = 2;
         }
         for (i = 1; Primitive.ConvertToBoolean(i <= 64); i += 1) {

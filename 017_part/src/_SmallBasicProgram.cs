@@ -49,7 +49,7 @@ private static Primitive ned;
 /// <summary>
 /// The @ prefix is needed because int is a C# keyword; the field is still named int.
 /// </summary>
-private static Primitive @int;
+private static Primitive internationaal;
 private static Primitive terugnaarslag1;
 private static Primitive stoppen;
 private static Primitive f;
