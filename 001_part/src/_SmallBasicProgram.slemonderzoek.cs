@@ -9,8 +9,8 @@ internal sealed partial class _SmallBasicProgram
 	private static Primitive hulpniveau;
 	private static Primitive hulpstap;
 	/// <summary>
-	/// Suits the bidding rules work with: the own suit (opened, overcalled or
-	/// shown), the strain of partner's last bid (0 for SA) and the suit the opponents bid.
+	/// Suits the bidding rules work with: the own suit (opened, overcalled or shown), the strain of
+	/// partner's last bid (0 for SA) and the suit the opponents bid.
 	/// </summary>
 	private static Primitive eigenkleur;
 	private static Primitive partnerkleur;
