@@ -178,9 +178,8 @@ public class BiedregelsTests
     {
         NewAuction();
         Hand(3, "AKQJ832.K2.32.32");                           // 13, and 2 for seven strong spades
-        var method = Program.Value.GetMethod("biedmachine", BindingFlags.NonPublic | BindingFlags.Static);
-        method.Invoke(null, null);
-        method.Invoke(null, null);
+        Bid("biedmachine");
+        Bid("biedmachine");
         Assert.Equal("15", (string)Get("punten")[3]);
         Assert.Equal("2", (string)Get("opwaarderen")[3]);
     }

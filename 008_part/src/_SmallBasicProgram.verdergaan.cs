@@ -43,8 +43,8 @@ internal sealed partial class _SmallBasicProgram
             Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(zoom * (Microsoft.SmallBasic.Library.Primitive)875d, zoom * (Microsoft.SmallBasic.Library.Primitive)170d, (Microsoft.SmallBasic.Library.Primitive)"slag(en) geclaimd");
             Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(zoom * (Microsoft.SmallBasic.Library.Primitive)850d, zoom * (Microsoft.SmallBasic.Library.Primitive)190d, (Microsoft.SmallBasic.Library.Primitive)"nog 1 winnende slag spelen aub");
         }
-        // A click above the first card's band (row 1 starts at 10 + 30) picks nothing, so it must not
-        // set kleur in the blocks below, which would hold the player to that suit.
+        // A click above the first card's band (row 1 starts at 10 + 30) picks nothing, so it must
+        // not set kleur in the blocks below, which would hold the player to that suit.
         if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= zoom * (Microsoft.SmallBasic.Library.Primitive)10d + zoom * (Microsoft.SmallBasic.Library.Primitive)30d))
         {
             return;
