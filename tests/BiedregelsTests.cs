@@ -174,6 +174,31 @@ public class BiedregelsTests
     }
 
     [Fact]
+    public void Speler1inkleurrestRebidsItsMinorAtTheCheapestLevel()
+    {
+        NewAuction();
+        Hand(3, "5.AQ54.32.KQJ432");                           // 12, six clubs after 1♣ and 1♥
+        Hand(1, "KJ32.J76.A54.765");
+        Set("gl", 3, 1, 4);
+        Set("gl", 3, 3, 4);
+        Set("gl", 1, 4, 4);
+        Set("gebodenpunten", 1, 6);
+        Call(3, 3, "1♣1♥");
+        Call(1, 4, "1♠");
+        Assert.Equal("2♣", Bid("speler1inkleurrest"));
+
+        NewAuction();
+        Hand(3, "A54.5.KQJ432.Q32");                           // 12, six diamonds after 1♦
+        Hand(1, "KJ3.AJ76.9.T9876");
+        Set("gl", 3, 2, 4);
+        Set("gl", 1, 3, 4);
+        Set("gebodenpunten", 1, 6);
+        Call(3, 2, "1♦Pas");
+        Call(1, 3, "1♥");
+        Assert.Equal("2♦", Bid("speler1inkleurrest"));
+    }
+
+    [Fact]
     public void BiedmachineRevaluesAHandToTheSamePoints()
     {
         NewAuction();

@@ -530,9 +530,9 @@ internal sealed partial class _SmallBasicProgram {
                                 i = i + (Microsoft.SmallBasic.Library.Primitive)1;
                             }
                         }
-                        // Lower bounds keep the rebid above the 2 level of the same suit: 3♣ only
-                        // after height 6 or more. The ranges exclude heights at which that level
-                        // would be illegal or redundant.
+                        // Lower bounds keep each rebid to heights at which the level below it in
+                        // the same suit is taken: 3♣ only above 6 (2♣), 4♣ only above 11 (3♣). At a
+                        // lower height the suit goes on to the last resort, which bids it cheapest.
                         if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(kleur == (Microsoft.SmallBasic.Library.Primitive)1, biedhoogte > (Microsoft.SmallBasic.Library.Primitive)6), biedhoogte < (Microsoft.SmallBasic.Library.Primitive)11)))
                         {
                             bod = "3♣";
@@ -542,7 +542,7 @@ internal sealed partial class _SmallBasicProgram {
                             gl = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(gl, speler), 1) + (Microsoft.SmallBasic.Library.Primitive)1, Microsoft.SmallBasic.Library.Primitive.GetArrayValue(gl, speler), 1), gl, speler);
                             inf = "942";
                         }
-                        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(kleur == (Microsoft.SmallBasic.Library.Primitive)1, biedhoogte < (Microsoft.SmallBasic.Library.Primitive)16)))
+                        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(kleur == (Microsoft.SmallBasic.Library.Primitive)1, biedhoogte > (Microsoft.SmallBasic.Library.Primitive)11), biedhoogte < (Microsoft.SmallBasic.Library.Primitive)16)))
                         {
                             bod = "4♣";
                             biedhoogte = 16;
@@ -558,7 +558,7 @@ internal sealed partial class _SmallBasicProgram {
                             gl = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(gl, speler), 2) + (Microsoft.SmallBasic.Library.Primitive)1, Microsoft.SmallBasic.Library.Primitive.GetArrayValue(gl, speler), 2), gl, speler);
                             inf = "944";
                         }
-                        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(kleur == (Microsoft.SmallBasic.Library.Primitive)2, biedhoogte < (Microsoft.SmallBasic.Library.Primitive)17)))
+                        else if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(kleur == (Microsoft.SmallBasic.Library.Primitive)2, biedhoogte > (Microsoft.SmallBasic.Library.Primitive)12), biedhoogte < (Microsoft.SmallBasic.Library.Primitive)17)))
                         {
                             bod = "4♦";
                             biedhoogte = 17;
